@@ -1,0 +1,193 @@
+namespace GARDANIA.WMFEMFTools.Enumerators
+{
+	public enum EMFArcDirection
+	{
+		AD_COUNTERCLOCKWISE = 1,
+		AD_CLOCKWISE
+	}
+
+	public enum EMFBackgroundMode
+	{
+		TRANSPARENT = 1,
+		OPAQUE
+	}
+
+	public enum EMFRecordType
+	{
+		/// <summary>
+		/// Values are the numeric record types stored in the metafile, so each member must keep its
+		/// number; reordering implicit members changes them.
+		/// </summary>
+		EMR_HEADER = 1,
+		EMR_POLYBEZIER = 2,
+		EMR_POLYGON,
+		EMR_POLYLINE,
+		EMR_POLYBEZIERTO,
+		EMR_POLYLINETO,
+		EMR_POLYPOLYLINE,
+		EMR_POLYPOLYGON,
+		EMR_SETWINDOWEXTEX,
+		EMR_SETWINDOWORGEX,
+		EMR_SETVIEWPORTEXTEX,
+		EMR_SETVIEWPORTORGEX,
+		EMR_SETBRUSHORGEX,
+		EMR_EOF,
+		EMR_SETPIXELV,
+		EMR_SETMAPPERFLAGS,
+		EMR_SETMAPMODE,
+		EMR_SETBKMODE,
+		EMR_SETPOLYFILLMODE,
+		EMR_SETROP2,
+		EMR_SETSTRETCHBLTMODE,
+		EMR_SETTEXTALIGN,
+		EMR_SETCOLORADJUSTMENT,
+		EMR_SETTEXTCOLOR,
+		EMR_SETBKCOLOR,
+		EMR_OFFSETCLIPRGN,
+		EMR_MOVETOEX,
+		EMR_SETMETARGN,
+		EMR_EXCLUDECLIPRECT,
+		EMR_INTERSECTCLIPRECT,
+		EMR_SCALEVIEWPORTEXTEX,
+		EMR_SCALEWINDOWEXTEX,
+		EMR_SAVEDC,
+		EMR_RESTOREDC,
+		EMR_SETWORLDTRANSFORM,
+		EMR_MODIFYWORLDTRANSFORM,
+		EMR_SELECTOBJECT,
+		EMR_CREATEPEN,
+		EMR_CREATEBRUSHINDIRECT,
+		EMR_DELETEOBJECT,
+		EMR_ANGLEARC,
+		EMR_ELLIPSE,
+		EMR_RECTANGLE,
+		EMR_ROUNDRECT,
+		EMR_ARC,
+		EMR_CHORD,
+		EMR_PIE,
+		EMR_SELECTPALETTE,
+		EMR_CREATEPALETTE,
+		EMR_SETPALETTEENTRIES,
+		EMR_RESIZEPALETTE,
+		EMR_REALIZEPALETTE,
+		EMR_EXTFLOODFILL,
+		EMR_LINETO,
+		EMR_ARCTO,
+		EMR_POLYDRAW,
+		EMR_SETARCDIRECTION,
+		EMR_SETMITERLIMIT,
+		EMR_BEGINPATH,
+		EMR_ENDPATH,
+		EMR_CLOSEFIGURE,
+		EMR_FILLPATH,
+		EMR_STROKEANDFILLPATH,
+		EMR_STROKEPATH,
+		EMR_FLATTENPATH,
+		EMR_WIDENPATH,
+		EMR_SELECTCLIPPATH,
+		EMR_ABORTPATH,
+		/// <summary>
+		/// Explicit value resumes the numbering after EMR_ABORTPATH at 68; the members that follow
+		/// count up from 70.
+		/// </summary>
+		EMR_COMMENT = 70,
+		EMR_FILLRGN,
+		EMR_FRAMERGN,
+		EMR_INVERTRGN,
+		EMR_PAINTRGN,
+		EMR_EXTSELECTCLIPRGN,
+		EMR_BITBLT,
+		EMR_STRETCHBLT,
+		EMR_MASKBLT,
+		EMR_PLGBLT,
+		EMR_SETDIBITSTODEVICE,
+		EMR_STRETCHDIBITS,
+		EMR_EXTCREATEFONTINDIRECTW,
+		EMR_EXTTEXTOUTA,
+		EMR_EXTTEXTOUTW,
+		EMR_POLYBEZIER16,
+		EMR_POLYGON16,
+		EMR_POLYLINE16,
+		EMR_POLYBEZIERTO16,
+		EMR_POLYLINETO16,
+		EMR_POLYPOLYLINE16,
+		EMR_POLYPOLYGON16,
+		EMR_POLYDRAW16,
+		EMR_CREATEMONOBRUSH,
+		EMR_CREATEDIBPATTERNBRUSHPT,
+		EMR_EXTCREATEPEN,
+		EMR_POLYTEXTOUTA,
+		EMR_POLYTEXTOUTW,
+		EMR_SETICMMODE,
+		EMR_CREATECOLORSPACE,
+		EMR_SETCOLORSPACE,
+		EMR_DELETECOLORSPACE,
+		EMR_GLSRECORD,
+		EMR_GLSBOUNDEDRECORD,
+		EMR_PIXELFORMAT,
+		EMR_DRAWESCAPE,
+		EMR_EXTESCAPE,
+		/// <summary>
+		/// Explicit value restarts the count after EMR_EXTESCAPE at 106, so members before and
+		/// after it keep their record numbers.
+		/// </summary>
+		EMR_SMALLTEXTOUT = 108,
+		EMR_FORCEUFIMAPPING,
+		EMR_NAMEDESCAPE,
+		EMR_COLORCORRECTPALETTE,
+		EMR_SETICMPROFILEA,
+		EMR_SETICMPROFILEW,
+		EMR_ALPHABLEND,
+		EMR_SETLAYOUT,
+		EMR_TRANSPARENTBLT,
+		/// <summary>
+		/// Explicit values pin the last members; inserting a member above without one would shift
+		/// every later number and misread stored records.
+		/// </summary>
+		EMR_GRADIENTFILL = 118,
+		EMR_SETLINKEDUFIS = 119,
+		EMR_SETTEXTJUSTIFICATION,
+		EMR_COLORMATCHTOTARGETW,
+		EMR_CREATECOLORSPACEW
+	}
+
+	public enum EMRTextType
+	{
+		EMR_EXTTEXTOUTA = 1,
+		EMR_POLYTEXTOUTA,
+		/// <summary>
+		/// Values 1 to 4 form a separate numbering and do not match EMFRecordType values with the
+		/// same names.
+		/// </summary>
+		EMR_EXTEXTOUTW,
+		EMR_POLYTEXTOUTW
+	}
+
+	public enum TextAlignmentFlags
+	{
+		/// <summary>
+		/// Values are bit combinations: 0x02 right, 0x06 centre, 0x08 bottom, 0x18 baseline.
+		/// BASE_CENTRE 0x1E is 0x18 plus 0x06.
+		/// </summary>
+		TOP_LEFT = 0x00,
+		TOP_CENTRE = 0x06,
+		TOP_RIGHT = 0x02,
+		BOTTOM_LEFT = 0x08,
+		BOTTOM_CENTRE = 0x0E,
+		BOTTOM_RIGHT = 0x0A,
+		BASE_LEFT = 0x18,
+		BASE_CENTRE = 0x1E,
+		BASE_RIGHT = 0x1A
+	}
+
+	public enum TextEncoding
+	{
+		/// <summary>
+		/// Values count up from zero: UTF16 is 1, UTF7 2, UTF8 3.
+		/// </summary>
+		ASCII = 0x00,
+		UTF16,
+		UTF7,
+		UTF8
+	}
+}
