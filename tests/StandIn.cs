@@ -1,0 +1,144 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using AcadStandIn;
+
+namespace GARDANIA.Tests
+{
+    /// <summary>
+    /// Runs the AutoCAD stand-in with the plug-in loaded from the customisation root, on a thread of its own,
+    /// and types lines at its command line as a user would. Screens it opens are reached through their controls.
+    /// </summary>
+    public sealed class StandIn : IDisposable
+    {
+        public static readonly string Root = FindRoot();
+        public static readonly string PluginFolder = Path.Combine(Root, "out", "LISP_DotNet", "DotNet", "GARDANIA");
+
+        private readonly BlockingCollection<string> input = new BlockingCollection<string>();
+        private readonly StringWriter text = new StringWriter();
+        private readonly Thread thread;
+
+        /// <summary>Starts on a copy of a drawing from tests/data (or a new drawing) in a folder of its own.</summary>
+        public StandIn(string drawing = null)
+        {
+            Folder = Path.Combine(Path.GetTempPath(), "gardania-tests", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Folder);
+            Drawing = Path.Combine(Folder, drawing ?? "Drawing1.dwg");
+            if (drawing != null) File.Copy(Path.Combine(Root, "tests", "data", drawing), Drawing);
+            TextWriter output = TextWriter.Synchronized(text);
+            string[] args = drawing == null ? new[] { "/ld", Path.Combine(PluginFolder, "GARDANIA.dll") } : new[] { Drawing, "/ld", Path.Combine(PluginFolder, "GARDANIA.dll") };
+            thread = new Thread(() =>
+            {
+                try { new Host(input, output).Run(args); }
+                catch (Exception ex) { output.Write("\nStand-in stopped: " + ex); }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
+        public string Folder { get; }
+        public string Drawing { get; }
+
+        public string Output { get { lock (text) { return text.ToString(); } } }
+
+        public void Type(params string[] lines) { foreach (string l in lines) input.Add(l); }
+
+        /// <summary>Types lines and waits until the stand-in has read them all and is back at "Command:".</summary>
+        public void Run(params string[] lines)
+        {
+            Type(lines);
+            for (int i = 0; i < 2; i++)
+            {
+                Thread.Sleep(100);
+                WaitFor(() => input.Count == 0 && Output.EndsWith("\nCommand: "));
+            }
+        }
+
+        /// <summary>Saves the drawing into the test's folder and returns the file's text.</summary>
+        public string Saved()
+        {
+            Run("SAVEAS", Drawing);
+            return File.ReadAllText(Drawing);
+        }
+
+        /// <summary>The objects of a type in a saved drawing file: handle, then each property by name.</summary>
+        public static Dictionary<string, Dictionary<string, string>> Objects(string drawing, string type)
+        {
+            Dictionary<string, Dictionary<string, string>> found = new Dictionary<string, Dictionary<string, string>>();
+            Dictionary<string, string> current = null;
+            foreach (string line in drawing.Split('\n').Select(l => l.TrimEnd('\r')))
+            {
+                if (line.StartsWith("  ")) { if (current != null) current[line.Trim().Split('=')[0]] = line.Substring(line.IndexOf('=') + 1); continue; }
+                string[] f = line.Split(' ');
+                current = f.Length == 3 && f[1] == type ? found[f[0]] = new Dictionary<string, string>() : null;
+            }
+            return found;
+        }
+
+        public void WaitFor(Func<bool> condition, int seconds = 30)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!condition())
+            {
+                if (DateTime.Now > end || !thread.IsAlive) throw new TimeoutException("Stand-in output:\n" + Output);
+                Thread.Sleep(50);
+            }
+        }
+
+        public T WaitForForm<T>() where T : Form
+        {
+            T form = null;
+            WaitFor(() => (form = OpenForms().OfType<T>().FirstOrDefault(f => f.Visible)) != null);
+            return form;
+        }
+
+        public static List<Form> OpenForms()
+        {
+            try { return Application.OpenForms.Cast<Form>().ToList(); }
+            catch (InvalidOperationException) { return new List<Form>(); }
+        }
+
+        /// <summary>Runs an action on the screens' thread and waits for it.</summary>
+        public static T On<T>(Control control, Func<T> action) => (T)control.Invoke(action);
+
+        public static void On(Control control, Action action) { control.Invoke(action); }
+
+        /// <summary>Clicks a button without waiting: the click may prompt at the command line.</summary>
+        public static void Click(Control control, string text) =>
+            control.BeginInvoke((Action)(() => Controls<Button>(control).First(b => b.Text == text).PerformClick()));
+
+        public static IEnumerable<T> Controls<T>(Control root) where T : Control
+        {
+            foreach (Control c in root.Controls)
+            {
+                if (c is T t) yield return t;
+                foreach (T inner in Controls<T>(c)) yield return inner;
+            }
+        }
+
+        public static int Count(string s, string part)
+        {
+            int n = 0;
+            for (int i = s.IndexOf(part, StringComparison.Ordinal); i >= 0; i = s.IndexOf(part, i + 1, StringComparison.Ordinal)) n++;
+            return n;
+        }
+
+        public void Dispose()
+        {
+            input.Add("QUIT");
+            input.CompleteAdding();
+            thread.Join(TimeSpan.FromSeconds(30));
+        }
+
+        private static string FindRoot()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "GARDANIA.csproj"))) dir = Path.GetDirectoryName(dir);
+            return dir;
+        }
+    }
+}
