@@ -17,6 +17,18 @@ namespace Autodesk.AutoCAD.ApplicationServices.Core
 
         /// <summary>Release 21 (AutoCAD 2017), the one behind ProgId AutoCAD.Application.21.</summary>
         public static Version Version => new Version(21, 0, 0, 0);
+
+        /// <summary>The system variables the plug-in reads: CLAYER (current layer name) and TEMPPREFIX.</summary>
+        public static object GetSystemVariable(string name)
+        {
+            Database db = DocumentManager.MdiActiveDocument.Database;
+            switch (name.ToUpperInvariant())
+            {
+                case "CLAYER": return ((SymbolTableRecord)db.Clayer.Object).Name;
+                case "TEMPPREFIX": return System.IO.Path.GetTempPath();
+                default: throw new Runtime.Exception(Runtime.ErrorStatus.InvalidInput, "system variable " + name);
+            }
+        }
     }
 }
 
@@ -27,6 +39,8 @@ namespace Autodesk.AutoCAD.ApplicationServices
         public static DocumentCollection DocumentManager => Core.Application.DocumentManager;
 
         public static Version Version => Core.Application.Version;
+
+        public static object GetSystemVariable(string name) => Core.Application.GetSystemVariable(name);
 
         public static System.Windows.Forms.DialogResult ShowModalDialog(System.Windows.Forms.Form formToShow) => formToShow.ShowDialog();
 

@@ -146,6 +146,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         internal List<ObjectId> contexts = new List<ObjectId>();
 
         public ObjectId ObjectId => id;
+        public ObjectId Id => id;
         public ObjectId OwnerId => ownerId;
         public Database Database => db;
         public bool IsErased => erased;
@@ -425,7 +426,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
             db.Roots.OfType<ObjectContextCollection>().FirstOrDefault(c => c.Name == name);
     }
 
-    public class Database : IDisposable
+    public partial class Database : IDisposable
     {
         internal readonly Dictionary<long, DBObject> byHandle = new Dictionary<long, DBObject>();
         internal long nextHandle = 1;
@@ -473,6 +474,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
             AddObject(new BlockTableRecord { Name = BlockTableRecord.PaperSpace }, bt);
             ObjectContextCollection scales = (ObjectContextCollection)AddObject(new ObjectContextCollection { Name = "ACDB_ANNOTATIONSCALES" }, null);
             Cannoscale = (AnnotationScale)AddObject(new AnnotationScale { Name = "1:1" }, scales);
+            AddDefaultLayers();
         }
 
         /// <summary>Makes an object database-resident under its owner (null for a root object).</summary>
@@ -507,6 +509,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
             foreach (DBObject o in byHandle.Values.ToList()) RemoveObject(o);
             nextHandle = 1;
             cannoscale = ObjectId.Null;
+            clayer = ObjectId.Null;
         }
 
         /// <summary>Leaves in <paramref name="ids"/> only the objects nothing in the drawing refers to.</summary>
@@ -521,6 +524,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
             if (!File.Exists(fileName)) throw new Exception(ErrorStatus.FileNotFound, fileName);
             Clear();
             DrawingFile.Read(this, fileName);
+            AddDefaultLayers();
             Filename = Path.GetFullPath(fileName);
         }
 
@@ -598,6 +602,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
         internal Transaction(TransactionManager manager) { this.manager = manager; }
 
         public DBObject GetObject(ObjectId id, OpenMode mode) => GetObject(id, mode, false);
+
+        public DBObject GetObject(ObjectId id, OpenMode mode, bool openErased, bool forceOpenOnLockedLayer) => GetObject(id, mode, openErased);
 
         public DBObject GetObject(ObjectId id, OpenMode mode, bool openErased)
         {

@@ -9,6 +9,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using Autodesk.AutoCAD.Colors;
 using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.Runtime;
 using Exception = Autodesk.AutoCAD.Runtime.Exception;
@@ -18,7 +19,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
     internal static class DrawingFile
     {
         internal const string Release = "AC1032";
-        private static readonly Type[] valueTypes = { typeof(string), typeof(double), typeof(int), typeof(short), typeof(bool), typeof(Point3d), typeof(Point2d), typeof(ObjectId) };
+        private static readonly Type[] valueTypes = { typeof(string), typeof(double), typeof(int), typeof(short), typeof(bool), typeof(Point3d), typeof(Point2d), typeof(ObjectId), typeof(Color) };
 
         /// <summary>The properties the file stores: public, settable, of a plain type.</summary>
         internal static IEnumerable<PropertyInfo> SavedProperties(Type t) =>
@@ -33,6 +34,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
             {
                 w.WriteLine(Release + " plain-text drawing of the AutoCAD stand-in");
                 w.WriteLine("CANNOSCALE=" + Hex(db.CannoscaleId));
+                w.WriteLine("CLAYER=" + Hex(db.Clayer));
+                w.WriteLine("PSTYLEMODE=" + (db.PlotStyleMode ? 1 : 0));
                 foreach (DBObject o in db.AllObjects())
                 {
                     w.WriteLine(o.handle.ToString("X") + " " + o.GetType().Name + " " + Hex(o.OwnerId));
@@ -40,6 +43,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
                     object fresh = Activator.CreateInstance(o.GetType());
                     foreach (PropertyInfo p in SavedProperties(o.GetType()))
                         if (!Equals(p.GetValue(o), p.GetValue(fresh))) w.WriteLine("  " + p.Name + "=" + Format(p.GetValue(o)));
+                    if (o is DBDictionary d)
+                        w.WriteLine("  Entries=" + string.Join(",", d.entries.Select(e => Format(e.Key).Replace(",", "\\c") + ":" + Hex(e.Value))));
                     if (o.contexts.Count > 0)
                         w.WriteLine("  Contexts=" + string.Join(",", o.contexts.Select(Hex)));
                 }
@@ -82,8 +87,14 @@ namespace Autodesk.AutoCAD.DatabaseServices
                     if (o.Value.TryGetValue(p.Name, out string v)) p.SetValue(o.Key, Parse(db, p.PropertyType, v));
                 if (o.Value.TryGetValue("Contexts", out string ctx))
                     o.Key.contexts.AddRange(ctx.Split(',').Select(h => (ObjectId)Parse(db, typeof(ObjectId), h)));
+                if (o.Key is DBDictionary d && o.Value.TryGetValue("Entries", out string entries) && entries.Length > 0)
+                    foreach (string e in entries.Split(','))
+                        d.entries.Add(new KeyValuePair<string, ObjectId>((string)Parse(db, typeof(string), e.Substring(0, e.LastIndexOf(':')).Replace("\\c", ",")),
+                                                                         (ObjectId)Parse(db, typeof(ObjectId), e.Substring(e.LastIndexOf(':') + 1))));
             }
             if (header.TryGetValue("CANNOSCALE", out string scale)) db.CannoscaleId = (ObjectId)Parse(db, typeof(ObjectId), scale);
+            if (header.TryGetValue("CLAYER", out string layer)) db.Clayer = (ObjectId)Parse(db, typeof(ObjectId), layer);
+            db.PlotStyleMode = header.TryGetValue("PSTYLEMODE", out string mode) && mode == "1";
         }
 
         private static string Hex(ObjectId id) => id.Object?.handle.ToString("X") ?? "0";
@@ -98,6 +109,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
                 case Point3d p: return Fmt.D(p.X) + "," + Fmt.D(p.Y) + "," + Fmt.D(p.Z);
                 case Point2d p: return Fmt.D(p.X) + "," + Fmt.D(p.Y);
                 case ObjectId id: return Hex(id);
+                case Color c: return c.ColorIndex.ToString(CultureInfo.InvariantCulture);
                 default: return Convert.ToString(v, CultureInfo.InvariantCulture);
             }
         }
@@ -115,6 +127,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
             if (t == typeof(ObjectId))
                 return v == "0" ? ObjectId.Null : db.byHandle[long.Parse(v, NumberStyles.HexNumber)].ObjectId;
             if (t.IsEnum) return Enum.Parse(t, v);
+            if (t == typeof(Color)) return Color.FromColorIndex(ColorMethod.ByAci, short.Parse(v, CultureInfo.InvariantCulture));
             return Convert.ChangeType(v, t, CultureInfo.InvariantCulture);
         }
     }

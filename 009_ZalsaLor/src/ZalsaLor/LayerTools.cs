@@ -1,23 +1,26 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Xml;
 using Autodesk.AutoCAD.ApplicationServices;
 using Autodesk.AutoCAD.ApplicationServices.Core;
 using Autodesk.AutoCAD.Colors;
 using Autodesk.AutoCAD.DatabaseServices;
 
-namespace ACAD_Light
+namespace ZalsaLor
 {
-    class LayerTools
+    public static class LayerTools
     {
-        private short ColourNum;
+        private static short ColourNum;
 
         /// <summary>
         /// Creates the layer if needed, then attaches the plot style and description. The plot
         /// style must be added to the dictionary before AddPlotStyleToLayer looks it up. Any
         /// failure is only written to the command line.
         /// </summary>
-        public void AddALayer(string LayerName, short ColorNum, string LineType, int LineWeightVal, string PlotStyle,
+        public static void AddALayer(string LayerName, short ColorNum, string LineType, int LineWeightVal, string PlotStyle,
             string LyrDescrip)
         {
             Autodesk.AutoCAD.EditorInput.Editor ed = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
@@ -45,7 +48,7 @@ namespace ACAD_Light
 
         }
         
-        public ObjectId CreateLayer(string LayerName, short ColorNum, string LineType, int LineWeightVal)
+        public static ObjectId CreateLayer(string LayerName, short ColorNum, string LineType, int LineWeightVal)
         {
             Autodesk.AutoCAD.EditorInput.Editor ed = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
             // Returns the layer ObjectId if the layer name already exist
@@ -126,7 +129,7 @@ namespace ACAD_Light
             return layerId;
         }
 
-        public void AddPlotStyle(string PlotStyleName)
+        public static void AddPlotStyle(string PlotStyleName)
         {
             Database db = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database;
             // PlotStyleMode is false when the drawing uses named plot styles. Colour-dependent
@@ -154,7 +157,7 @@ namespace ACAD_Light
             }
         }
 
-        public void AddPlotStyleToLayer(ObjectId id, string PlotStyleName, string LyrDescrip)
+        public static void AddPlotStyleToLayer(ObjectId id, string PlotStyleName, string LyrDescrip)
         {
             Database db = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database;
             if (!(db.PlotStyleMode))
@@ -171,7 +174,7 @@ namespace ACAD_Light
             }
         }
 
-        public void AddDescriptionToLayer(ObjectId id, string LyrDescrip)
+        public static void AddDescriptionToLayer(ObjectId id, string LyrDescrip)
         {
             
             using (Transaction tr = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database.TransactionManager.StartTransaction())
@@ -182,15 +185,14 @@ namespace ACAD_Light
         }
         #region Local Variables
 
-        private string layername = "";
-        private bool OnOffState = true;
-        private bool FreezeState = true;
-        private bool LockState = true;
-        private ObjectId LType = ObjectId.Null;
-        private LineWeight LWeight = LineWeight.ByLineWeightDefault; 
-        private string PStyle = "";
-        private bool PlotState = true;
-        private string Descrip = "";
+        private static bool OnOffState = true;
+        private static bool FreezeState = true;
+        private static bool LockState = true;
+        private static ObjectId LType = ObjectId.Null;
+        private static LineWeight LWeight = LineWeight.ByLineWeightDefault; 
+        private static string PStyle = "";
+        private static bool PlotState = true;
+        private static string Descrip = "";
         #endregion
 
 
@@ -199,47 +201,47 @@ namespace ACAD_Light
         /// <summary>
         /// This holds IsOff, so true means the layer is off.
         /// </summary>
-        public bool ONOFFSTATE
+        public static bool ONOFFSTATE
         {
             get { return OnOffState; }
         }
 
-        public bool FREEZESTATE
+        public static bool FREEZESTATE
         {
             get { return FreezeState; }
         }
 
-        public bool LOCKSTATE
+        public static bool LOCKSTATE
         {
             get { return LockState; }
         }
 
-        public short COLOURNUM
+        public static short COLOURNUM
         {
             get { return ColourNum; }
         }
 
-        public ObjectId LTYPE
+        public static ObjectId LTYPE
         {
             get { return LType; }
         }
 
-        public LineWeight LWEIGHT
+        public static LineWeight LWEIGHT
         {
             get { return LWeight; }
         }
 
-        public string PSTYLE
+        public static string PSTYLE
         {
             get { return PStyle; }
         }
 
-        public bool PLOTSTATE
+        public static bool PLOTSTATE
         {
             get { return PlotState; }
         }
 
-        public string DESCRIP
+        public static string DESCRIP
         {
             get { return Descrip; }
         }
@@ -249,20 +251,11 @@ namespace ACAD_Light
 
         #region GetLayerProps
 
-        public LayerTools()
-        {
-        }
-
-        public LayerTools(string LayerName) 
-        {
-            layername = LayerName;
-        }
-
         /// <summary>
-        /// Fills the cached properties from the layer named in the constructor. If that layer is
+        /// Fills the cached properties from the named layer. If that layer is
         /// missing, the indexer throws. No changes are made, so no commit is needed.
         /// </summary>
-        public void GetLayerProps()
+        public static void GetLayerProps(string layername)
         {
             Database db = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database;
             using (Transaction tr = db.TransactionManager.StartTransaction())
@@ -454,16 +447,112 @@ namespace ACAD_Light
                         }
 
                         string PStyle = LayerProfile.ElementAt(5);
-                        LayerTools layertools = new LayerTools();
                         // These calls start their own transactions, nested inside the outer one.
-                        layertools.AddPlotStyle(PStyle);
-                        layertools.AddPlotStyleToLayer(id, PStyle, "");
+                        AddPlotStyle(PStyle);
+                        AddPlotStyleToLayer(id, PStyle, "");
                     }
                 }
                 tr.Commit();
             }
         }
         #endregion
+
+        #endregion
+
+        #region Standard layers
+
+        // The lineweights of the codes 1 to 7 that CreateLayer takes.
+        private static readonly LineWeight[] CodeLineWeights = { LineWeight.LineWeight018, LineWeight.LineWeight025, LineWeight.LineWeight035,
+            LineWeight.LineWeight050, LineWeight.LineWeight070, LineWeight.LineWeight100, LineWeight.LineWeight140 };
+
+        /// <summary>
+        /// Reads a standard layer's entry (attributes name, colour, linetype, lineweight code, plotstyle and
+        /// description) from LayerStates\Standard Layer Definitions.xml under the customisation root, three
+        /// folders above this add-in. A name the file doesn't hold gets colour 7, Continuous, the default
+        /// lineweight and the Normal plot style.
+        /// </summary>
+        public static LayerInfo GetStandardLayerInfo(string LayerName)
+        {
+            string CustPath = Utilities.GetXDirectoriesUp(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), 3);
+            XmlDocument doc = new XmlDocument();
+            doc.Load(Path.Combine(Path.Combine(CustPath, "LayerStates"), "Standard Layer Definitions.xml"));
+
+            LayerInfo info = new LayerInfo { Name = LayerName, ColourNumber = 7, LineType = "Continuous", LineWeightIndex = 0, PlotStyle = "Normal", Description = "" };
+            foreach (XmlNode node in doc.DocumentElement.ChildNodes)
+            {
+                if (string.Equals(node.Attributes["name"].Value, LayerName, StringComparison.OrdinalIgnoreCase))
+                {
+                    info.ColourNumber = Convert.ToInt16(node.Attributes["colour"].Value);
+                    info.LineType = node.Attributes["linetype"].Value;
+                    info.LineWeightIndex = Convert.ToInt32(node.Attributes["lineweight"].Value);
+                    info.PlotStyle = node.Attributes["plotstyle"].Value;
+                    info.Description = node.Attributes["description"].Value;
+                }
+            }
+            return info;
+        }
+
+        /// <summary>
+        /// The names of the drawing's layers that start with the given name, in any case.
+        /// </summary>
+        public static List<string> GetLayersStartingWith(string LayerName)
+        {
+            List<string> layers = new List<string>();
+            Database db = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database;
+            using (Transaction tr = db.TransactionManager.StartTransaction())
+            {
+                LayerTable lt = (LayerTable)tr.GetObject(db.LayerTableId, OpenMode.ForRead);
+                foreach (ObjectId id in lt)
+                {
+                    LayerTableRecord ltr = (LayerTableRecord)tr.GetObject(id, OpenMode.ForRead);
+                    if (ltr.Name.StartsWith(LayerName, StringComparison.OrdinalIgnoreCase))
+                        layers.Add(ltr.Name);
+                }
+                tr.Commit();
+            }
+            return layers;
+        }
+
+        /// <summary>
+        /// Gives an existing layer the standard colour, linetype and lineweight. A linetype the drawing
+        /// lacks is loaded from the .lin file in LineStylesPath that defines it. Returns the layer's id, or
+        /// ObjectId.Null when the drawing has no such layer.
+        /// </summary>
+        public static ObjectId SetBasicLayerProperties(string LayerName, string LineStylesPath, LayerInfo info)
+        {
+            ObjectId layerId = ObjectId.Null;
+            Database db = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database;
+            using (Transaction tr = db.TransactionManager.StartTransaction())
+            {
+                LayerTable lt = (LayerTable)tr.GetObject(db.LayerTableId, OpenMode.ForRead);
+                if (!lt.Has(LayerName))
+                    return layerId;
+
+                LinetypeTable ltt = (LinetypeTable)tr.GetObject(db.LinetypeTableId, OpenMode.ForRead);
+                if (!ltt.Has(info.LineType))
+                {
+                    foreach (string linFile in Directory.GetFiles(LineStylesPath, "*.lin"))
+                    {
+                        if (File.ReadLines(linFile).Any(l => l.StartsWith("*" + info.LineType + ",", StringComparison.OrdinalIgnoreCase)))
+                        {
+                            db.LoadLineTypeFile(info.LineType, linFile);
+                            break;
+                        }
+                    }
+                }
+
+                LayerTableRecord ltr = (LayerTableRecord)tr.GetObject(lt[LayerName], OpenMode.ForWrite);
+                ltr.Color = Autodesk.AutoCAD.Colors.Color.FromColorIndex(Autodesk.AutoCAD.Colors.ColorMethod.ByAci, info.ColourNumber);
+                if (ltt.Has(info.LineType))
+                    ltr.LinetypeObjectId = ltt[info.LineType];
+                // Codes outside 1 to 7 leave the lineweight as it is, as in CreateLayer.
+                if (info.LineWeightIndex >= 1 && info.LineWeightIndex <= CodeLineWeights.Length)
+                    ltr.LineWeight = CodeLineWeights[info.LineWeightIndex - 1];
+                layerId = ltr.ObjectId;
+                tr.Commit();
+            }
+            return layerId;
+        }
 
         #endregion
     }

@@ -1,0 +1,21 @@
+// Stand-in for AutoCAD's Autodesk.AutoCAD.Colors namespace (AutoCAD can't be had here). Index colours only.
+namespace Autodesk.AutoCAD.Colors
+{
+    public enum ColorMethod { ByBlock = 0xC0, ByLayer = 0xC1, ByColor = 0xC2, ByAci = 0xC3, None = 0xC8 }
+
+    public sealed class Color
+    {
+        private Color(ColorMethod method, short index) { ColorMethod = method; ColorIndex = index; }
+
+        public ColorMethod ColorMethod { get; }
+
+        /// <summary>The AutoCAD Color Index: 0 ByBlock, 1-255, 256 ByLayer.</summary>
+        public short ColorIndex { get; }
+
+        public static Color FromColorIndex(ColorMethod colorMethod, short colorIndex) => new Color(colorMethod, colorIndex);
+
+        public override bool Equals(object obj) => obj is Color c && c.ColorMethod == ColorMethod && c.ColorIndex == ColorIndex;
+        public override int GetHashCode() => ColorIndex;
+        public override string ToString() => ColorIndex.ToString();
+    }
+}
