@@ -35,8 +35,10 @@ namespace GARDANIA.Tests
                 Assert.Equal("LineWeight018", layers["MR_LITE_MINOR_A"]["LineWeight"]);
                 Assert.Equal(PlotStyle("Colour_8_018"), layers["MR_LITE_MINOR_A"]["PlotStyleNameId"]);
                 // A layer that matches no standard name is left as it was.
-                Assert.Equal(new[] { "Color", "Description", "Name" }, layers["Survey"].Keys.OrderBy(k => k));
                 Assert.Equal("4", layers["Survey"]["Color"]);
+                Assert.Equal("Site survey", layers["Survey"]["Description"]);
+                Assert.Equal(Linetype("Continuous"), layers["Survey"]["LinetypeObjectId"]);
+                Assert.False(layers["Survey"].ContainsKey("LineWeight") || layers["Survey"].ContainsKey("PlotStyleNameId"));
             }
         }
 

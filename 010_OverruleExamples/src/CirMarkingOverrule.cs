@@ -9,6 +9,7 @@ using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.ApplicationServices.Core;
 using Autodesk.AutoCAD.GraphicsInterface;
+using ZalsaLor;
 
 #pragma warning disable 1591
 
@@ -102,7 +103,7 @@ namespace Overrule_Examples
                     circ_mid_p = circle.GetPointAtDist(circle.GetDistAtPoint(circ_start_p) + circumference / 2.0);
 
                     // to avoid rounding error
-                    circ_end_p = circle.GetPointAtDist(circle.GetDistAtPoint(circle.EndPoint) - 0.001);
+                    circ_end_p = circle.GetPointAtDist(circle.Circumference - 0.001);
 
                     double cirstang = Utilities.CalcAngle(circ_start_p, center);
                     double cirmiang = Utilities.CalcAngle(circ_mid_p, center);
@@ -150,7 +151,7 @@ namespace Overrule_Examples
                     circ_mid_p = circle.GetPointAtDist(circle.GetDistAtPoint(circ_start_p) + circumference / 2.0);
 
                     // to avoid rounding error
-                    circ_end_p = circle.GetPointAtDist(circle.GetDistAtPoint(circle.EndPoint) - 0.001);
+                    circ_end_p = circle.GetPointAtDist(circle.Circumference - 0.001);
 
                     double cirstang = Utilities.CalcAngle(circ_start_p, center);
                     double cirmiang = Utilities.CalcAngle(circ_mid_p, center);
@@ -178,7 +179,7 @@ namespace Overrule_Examples
                     circ_mid_p = circle.GetPointAtDist(circle.GetDistAtPoint(circ_start_p) + circumference / 2.0);
 
                     // to avoid rounding error
-                    circ_end_p = circle.GetPointAtDist(circle.GetDistAtPoint(circle.EndPoint) - 0.001);
+                    circ_end_p = circle.GetPointAtDist(circle.Circumference - 0.001);
 
                     double cirstang = Utilities.CalcAngle(circ_start_p, center);
                     double cirmiang = Utilities.CalcAngle(circ_mid_p, center);

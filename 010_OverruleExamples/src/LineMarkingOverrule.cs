@@ -8,6 +8,7 @@ using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.EditorInput;
 
 using appServices = Autodesk.AutoCAD.ApplicationServices.Core.Application;
+using ZalsaLor;
 
 namespace Overrule_Examples
 {

@@ -8,6 +8,7 @@ using System.Reflection;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.GraphicsInterface;
+using ZalsaLor;
 #endregion
 
 namespace Overrule_Examples

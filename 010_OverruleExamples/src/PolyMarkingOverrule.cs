@@ -10,6 +10,7 @@ using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.ApplicationServices.Core;
 using Autodesk.AutoCAD.GraphicsInterface;
+using ZalsaLor;
 
 #pragma warning disable 1591
 

@@ -20,7 +20,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
     public enum DwgVersion { Current = 0 }
 
-    public enum DxfCode { Operator = -4, Start = 0 }
+    public enum DxfCode { Operator = -4, Start = 0, ExtendedDataAsciiString = 1000, ExtendedDataRegAppName = 1001 }
 
     /// <summary>Marks a property that the drawing file does not store (it is derived from another one).</summary>
     [AttributeUsage(AttributeTargets.Property)]
@@ -135,7 +135,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
     /// A database-resident object. Objects stay usable after their transaction ends; a transaction that ends
     /// without Commit puts back the state each object had when it was first opened for write.
     /// </summary>
-    public abstract class DBObject : IDisposable
+    public abstract class DBObject : GraphicsInterface.Drawable
     {
         internal Database db;
         internal long handle;
@@ -154,8 +154,43 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
         public virtual AnnotativeStates Annotative { get; set; } = AnnotativeStates.NotApplicable;
 
+        internal List<TypedValue> xdata = new List<TypedValue>();
+
+        /// <summary>Extended data, a 1001 group per application. Setting it replaces the groups of the applications it names, which must be registered.</summary>
         [NotSaved]
-        public ResultBuffer XData { get; set; }
+        public ResultBuffer XData
+        {
+            get => xdata.Count == 0 ? null : new ResultBuffer(xdata.ToArray());
+            set
+            {
+                AssertWriteEnabled();
+                foreach (List<TypedValue> group in Groups(value?.AsArray() ?? new TypedValue[0]))
+                {
+                    string app = (string)group[0].Value;
+                    if (db != null && !((SymbolTable)db.RegAppTableId.Object).Has(app)) throw new Exception(ErrorStatus.RegAppIdNotFound, app);
+                    xdata = Groups(xdata).Where(g => !string.Equals((string)g[0].Value, app, StringComparison.OrdinalIgnoreCase)).SelectMany(g => g).ToList();
+                    if (group.Count > 1) xdata.AddRange(group);
+                }
+            }
+        }
+
+        public ResultBuffer GetXDataForApplication(string applicationName)
+        {
+            List<TypedValue> group = Groups(xdata).FirstOrDefault(g => string.Equals((string)g[0].Value, applicationName, StringComparison.OrdinalIgnoreCase));
+            return group == null ? null : new ResultBuffer(group.ToArray());
+        }
+
+        private static List<List<TypedValue>> Groups(IEnumerable<TypedValue> values)
+        {
+            List<List<TypedValue>> groups = new List<List<TypedValue>>();
+            foreach (TypedValue tv in values)
+            {
+                if (tv.TypeCode == (short)DxfCode.ExtendedDataRegAppName) groups.Add(new List<TypedValue>());
+                if (groups.Count == 0) throw new Exception(ErrorStatus.InvalidInput, "xdata must start with an application name");
+                groups[groups.Count - 1].Add(tv);
+            }
+            return groups;
+        }
 
         /// <summary>The ids of the objects this one owns, in their order.</summary>
         internal virtual IEnumerable<ObjectId> Owned => Enumerable.Empty<ObjectId>();
@@ -224,13 +259,26 @@ namespace Autodesk.AutoCAD.DatabaseServices
                     yield return f;
         }
 
-        public void Dispose() { }
     }
 
     public abstract class Entity : DBObject
     {
         public override AnnotativeStates Annotative { get; set; } = AnnotativeStates.False;
         public string Layer { get; set; } = "0";
+        public string Linetype { get; set; } = "ByLayer";
+
+        [NotSaved]
+        public ObjectId LayerId
+        {
+            get => db == null ? ObjectId.Null : ((SymbolTable)db.LayerTableId.Object)[Layer];
+            set => Layer = ((SymbolTableRecord)value.Object).Name;
+        }
+
+        public void SetDatabaseDefaults()
+        {
+            Database current = HostApplicationServices.WorkingDatabase;
+            if (current != null) Layer = ((SymbolTableRecord)current.Clayer.Object).Name;
+        }
 
         public virtual Extents3d GeometricExtents => throw new Exception(ErrorStatus.InvalidInput, "no extents");
     }
@@ -366,6 +414,10 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
     public class BlockTable : SymbolTable { }
 
+    public class RegAppTable : SymbolTable { }
+
+    public class RegAppTableRecord : SymbolTableRecord { }
+
     /// <summary>
     /// A context such as an annotation scale. In the stand-in it is also the database object that holds it,
     /// so <c>new ObjectId(context.UniqueIdentifier)</c> opens it, as the scale list's entry does in AutoCAD.
@@ -437,7 +489,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         {
             TransactionManager = new TransactionManager(this);
             ObjectContextManager = new ObjectContextManager(this);
-            if (buildDefaultDrawing) BuildDefault();
+            if (buildDefaultDrawing) AddDefaults();
         }
 
         public TransactionManager TransactionManager { get; }
@@ -467,13 +519,15 @@ namespace Autodesk.AutoCAD.DatabaseServices
             }
         }
 
-        private void BuildDefault()
+        /// <summary>Adds what every drawing holds where it is missing: model and paper space, the scale 1:1, layers and the rest.</summary>
+        private void AddDefaults()
         {
-            BlockTable bt = (BlockTable)AddObject(new BlockTable(), null);
-            AddObject(new BlockTableRecord { Name = BlockTableRecord.ModelSpace }, bt);
-            AddObject(new BlockTableRecord { Name = BlockTableRecord.PaperSpace }, bt);
-            ObjectContextCollection scales = (ObjectContextCollection)AddObject(new ObjectContextCollection { Name = "ACDB_ANNOTATIONSCALES" }, null);
-            Cannoscale = (AnnotationScale)AddObject(new AnnotationScale { Name = "1:1" }, scales);
+            BlockTable bt = Roots.OfType<BlockTable>().FirstOrDefault() ?? (BlockTable)AddObject(new BlockTable(), null);
+            foreach (string space in new[] { BlockTableRecord.ModelSpace, BlockTableRecord.PaperSpace })
+                if (!bt.Has(space)) AddObject(new BlockTableRecord { Name = space }, bt);
+            ObjectContextCollection scales = Roots.OfType<ObjectContextCollection>().FirstOrDefault(c => c.Name == "ACDB_ANNOTATIONSCALES")
+                ?? (ObjectContextCollection)AddObject(new ObjectContextCollection { Name = "ACDB_ANNOTATIONSCALES" }, null);
+            if (Cannoscale == null) Cannoscale = (AnnotationScale)(scales.GetContext("1:1") ?? AddObject(new AnnotationScale { Name = "1:1" }, scales));
             AddDefaultLayers();
         }
 
@@ -524,7 +578,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
             if (!File.Exists(fileName)) throw new Exception(ErrorStatus.FileNotFound, fileName);
             Clear();
             DrawingFile.Read(this, fileName);
-            AddDefaultLayers();
+            AddDefaults();
             Filename = Path.GetFullPath(fileName);
         }
 

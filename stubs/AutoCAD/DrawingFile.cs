@@ -45,6 +45,10 @@ namespace Autodesk.AutoCAD.DatabaseServices
                         if (!Equals(p.GetValue(o), p.GetValue(fresh))) w.WriteLine("  " + p.Name + "=" + Format(p.GetValue(o)));
                     if (o is DBDictionary d)
                         w.WriteLine("  Entries=" + string.Join(",", d.entries.Select(e => Format(e.Key).Replace(",", "\\c") + ":" + Hex(e.Value))));
+                    if (o.xdata.Count > 0)
+                        w.WriteLine("  XData=" + string.Join("|", o.xdata.Select(tv => tv.TypeCode + ":" + Format(tv.Value).Replace("|", "\\p"))));
+                    if (o is Polyline pl && pl.vertices.Count > 0)
+                        w.WriteLine("  Vertices=" + string.Join(";", pl.vertices.Select(v => Format(v))));
                     if (o.contexts.Count > 0)
                         w.WriteLine("  Contexts=" + string.Join(",", o.contexts.Select(Hex)));
                 }
@@ -87,6 +91,17 @@ namespace Autodesk.AutoCAD.DatabaseServices
                     if (o.Value.TryGetValue(p.Name, out string v)) p.SetValue(o.Key, Parse(db, p.PropertyType, v));
                 if (o.Value.TryGetValue("Contexts", out string ctx))
                     o.Key.contexts.AddRange(ctx.Split(',').Select(h => (ObjectId)Parse(db, typeof(ObjectId), h)));
+                if (o.Value.TryGetValue("XData", out string xdata))
+                    foreach (string tv in xdata.Split('|'))
+                    {
+                        short code = short.Parse(tv.Substring(0, tv.IndexOf(':')), CultureInfo.InvariantCulture);
+                        string v = tv.Substring(tv.IndexOf(':') + 1).Replace("\\p", "|");
+                        o.Key.xdata.Add(new TypedValue(code, code >= 1040 && code <= 1042 ? Fmt.Parse(v)
+                            : code == 1070 ? (object)short.Parse(v, CultureInfo.InvariantCulture) : code == 1071 ? (object)int.Parse(v, CultureInfo.InvariantCulture)
+                            : Parse(db, typeof(string), v)));
+                    }
+                if (o.Key is Polyline pline && o.Value.TryGetValue("Vertices", out string vertices))
+                    pline.vertices.AddRange(vertices.Split(';').Select(v => (Point3d)Parse(db, typeof(Point3d), v)));
                 if (o.Key is DBDictionary d && o.Value.TryGetValue("Entries", out string entries) && entries.Length > 0)
                     foreach (string e in entries.Split(','))
                         d.entries.Add(new KeyValuePair<string, ObjectId>((string)Parse(db, typeof(string), e.Substring(0, e.LastIndexOf(':')).Replace("\\c", ",")),

@@ -124,6 +124,27 @@ namespace Autodesk.AutoCAD.EditorInput
         public ViewTableRecord GetCurrentView() =>
             new ViewTableRecord { CenterPoint = view.CenterPoint, Height = view.Height, Width = view.Width };
 
+        /// <summary>Draws every model-space entity, through its overrule where one applies, and prints each primitive drawn.</summary>
+        public void Regen()
+        {
+            Database db = document.Database;
+            BlockTableRecord space = (BlockTableRecord)((BlockTable)db.BlockTableId.Object)[BlockTableRecord.ModelSpace].Object;
+            Host.Current.Write("\nRegenerating model.\n");
+            foreach (ObjectId id in space)
+            {
+                Entity e = (Entity)id.Object;
+                string name = e.GetType().Name + " " + e.handle.ToString("X");
+                try
+                {
+                    foreach (string primitive in GraphicsInterface.WorldDraw.Of(e)) Host.Current.Write(name + ": " + primitive + "\n");
+                }
+                catch (System.Exception ex)
+                {
+                    Host.Current.Write(name + ": not drawn: " + ex.GetType().Name + " " + ex.Message + "\n");
+                }
+            }
+        }
+
         public PromptSelectionResult GetSelection() => GetSelection(new PromptSelectionOptions(), null);
 
         public PromptSelectionResult GetSelection(SelectionFilter filter) => GetSelection(new PromptSelectionOptions(), filter);

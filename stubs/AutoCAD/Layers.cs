@@ -25,7 +25,14 @@ namespace Autodesk.AutoCAD.DatabaseServices
     public class LayerTableRecord : SymbolTableRecord
     {
         public Color Color { get; set; } = Color.FromColorIndex(ColorMethod.ByAci, 7);
-        public ObjectId LinetypeObjectId { get; set; }
+        private ObjectId linetype;
+
+        /// <summary>Continuous unless set.</summary>
+        public ObjectId LinetypeObjectId
+        {
+            get => linetype.IsNull && db != null ? ((SymbolTable)db.LinetypeTableId.Object)["Continuous"] : linetype;
+            set => linetype = value;
+        }
         public LineWeight LineWeight { get; set; } = LineWeight.ByLineWeightDefault;
         public ObjectId PlotStyleNameId { get; set; }
         public string Description { get; set; } = "";
@@ -115,6 +122,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
         public ObjectId LayerTableId => Roots.OfType<LayerTable>().First().ObjectId;
         public ObjectId LinetypeTableId => Roots.OfType<LinetypeTable>().First().ObjectId;
+        public ObjectId RegAppTableId => Roots.OfType<RegAppTable>().First().ObjectId;
         public ObjectId PlotStyleNameDictionaryId => Roots.OfType<DictionaryWithDefaultDictionary>().First().ObjectId;
         public LayerStateManager LayerStateManager { get; } = new LayerStateManager();
 
@@ -128,7 +136,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
             set => clayer = value;
         }
 
-        /// <summary>Adds the layer "0", the linetypes ByBlock, ByLayer and Continuous and the plot style Normal where missing.</summary>
+        /// <summary>Adds the layer "0", the linetypes ByBlock, ByLayer and Continuous, the plot style Normal and the application ACAD where missing.</summary>
         private void AddDefaultLayers()
         {
             LayerTable layers = Roots.OfType<LayerTable>().FirstOrDefault() ?? (LayerTable)AddObject(new LayerTable(), null);
@@ -139,6 +147,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
             DBDictionary styles = Roots.OfType<DictionaryWithDefaultDictionary>().FirstOrDefault() ?? (DBDictionary)AddObject(new DictionaryWithDefaultDictionary(), null);
             if (!styles.Contains("Normal")) styles.entries.Add(new KeyValuePair<string, ObjectId>("Normal", AddObject(new PlaceHolder(), styles).ObjectId));
             if (clayer.IsNull || clayer.IsErased) clayer = layers["0"];
+            RegAppTable apps = Roots.OfType<RegAppTable>().FirstOrDefault() ?? (RegAppTable)AddObject(new RegAppTable(), null);
+            if (!apps.Has("ACAD")) AddObject(new RegAppTableRecord { Name = "ACAD" }, apps);
         }
 
         /// <summary>Adds a linetype from a .lin file: "*NAME,comment" and the pattern line after it.</summary>

@@ -35,6 +35,7 @@ namespace Autodesk.AutoCAD.Runtime
         DuplicateKey = 13,
         NotOpenForWrite = 30,
         WasErased = 84,
+        RegAppIdNotFound = 154,
         InvalidSymbolTableUpdateAttempt = 253,
         FileNotFound = 311,
         UserBreak = 450,

@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using Autodesk.AutoCAD.Geometry;
 
 namespace ZalsaLor
 {
@@ -14,6 +16,43 @@ namespace ZalsaLor
             for (int i = 0; i < Levels; i++)
                 folder = folder.Parent;
             return folder.FullName;
+        }
+
+        public static double Deg2Rad(double Degrees)
+        {
+            return Degrees * Math.PI / 180.0;
+        }
+
+        public static double Rad2Deg(double Radians)
+        {
+            return Radians * 180.0 / Math.PI;
+        }
+
+        /// <summary>
+        /// The angle in the XY plane from one point to another, in radians from 0 up to 2 pi.
+        /// </summary>
+        public static double CalcAngle(Point3d FromPoint, Point3d ToPoint)
+        {
+            double angle = Math.Atan2(ToPoint.Y - FromPoint.Y, ToPoint.X - FromPoint.X);
+            return angle < 0 ? angle + 2 * Math.PI : angle;
+        }
+
+        /// <summary>
+        /// The point at a distance along an angle (radians) from a base point, at the base point's Z.
+        /// A negative distance goes the opposite way.
+        /// </summary>
+        public static Point3d Polarpoints(Point3d BasePoint, double Angle, double Distance)
+        {
+            return new Point3d(BasePoint.X + Distance * Math.Cos(Angle), BasePoint.Y + Distance * Math.Sin(Angle), BasePoint.Z);
+        }
+
+        /// <summary>
+        /// "Clockwise" when start, mid and end turn clockwise in the XY plane, else "CounterClockwise".
+        /// </summary>
+        public static string GetArcDirection(Point3d StartPoint, Point3d MidPoint, Point3d EndPoint)
+        {
+            double turn = (MidPoint.X - StartPoint.X) * (EndPoint.Y - MidPoint.Y) - (MidPoint.Y - StartPoint.Y) * (EndPoint.X - MidPoint.X);
+            return turn < 0 ? "Clockwise" : "CounterClockwise";
         }
     }
 }
