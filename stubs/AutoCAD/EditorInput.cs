@@ -102,7 +102,7 @@ namespace Autodesk.AutoCAD.EditorInput
             pattern.Split(',').Any(p => Regex.IsMatch(value ?? "", "^" + Regex.Escape(p.Trim()).Replace("\\*", ".*").Replace("\\?", ".") + "$", RegexOptions.IgnoreCase));
     }
 
-    public class Editor
+    public partial class Editor
     {
         private readonly Document document;
         private ViewTableRecord view = new ViewTableRecord { Height = 10, Width = 10 };

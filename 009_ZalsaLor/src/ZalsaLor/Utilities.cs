@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using Autodesk.AutoCAD.EditorInput;
 using Autodesk.AutoCAD.Geometry;
 
 namespace ZalsaLor
@@ -53,6 +54,32 @@ namespace ZalsaLor
         {
             double turn = (MidPoint.X - StartPoint.X) * (EndPoint.Y - MidPoint.Y) - (MidPoint.Y - StartPoint.Y) * (EndPoint.X - MidPoint.X);
             return turn < 0 ? "Clockwise" : "CounterClockwise";
+        }
+
+        /// <summary>
+        /// Asks for a point on the command line. Cancelled is true when no point was given.
+        /// </summary>
+        public static Point3d Get3dPt(string Prompt, out bool Cancelled)
+        {
+            Editor ed = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
+            PromptPointResult result = ed.GetPoint("\n" + Prompt);
+            Cancelled = result.Status != PromptStatus.OK;
+            return result.Value;
+        }
+
+        /// <summary>
+        /// As Get3dPt, with a rubber-band line from the base point.
+        /// </summary>
+        public static Point3d Get3dPtRB(Point3d BasePoint, string Prompt, out bool Cancelled)
+        {
+            Editor ed = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
+            PromptPointOptions options = new PromptPointOptions("\n" + Prompt);
+            options.UseBasePoint = true;
+            options.BasePoint = BasePoint;
+            options.UseDashedLine = true;
+            PromptPointResult result = ed.GetPoint(options);
+            Cancelled = result.Status != PromptStatus.OK;
+            return result.Value;
         }
     }
 }
