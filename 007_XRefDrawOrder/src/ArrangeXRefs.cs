@@ -806,8 +806,9 @@ namespace XRefDrawOrder
                 {
                     int i = XRefListTView.Nodes.IndexOf(node);
                     // Index 0 is kept for the ModelSpace group, so an xref at index 1 is
-                    // reinserted at 1 and stays just below it.
-                    if (i - 1 != 0)
+                    // reinserted at 1 and stays just below it. Without that group (a drawing
+                    // of xrefs only) the xref at index 1 goes to the top, and the top one stays.
+                    if (i - 1 > 0 || (i == 1 && XRefListTView.Nodes[0].Name != "ModelSpace"))
                     {
                         XRefListTView.Nodes.Insert(i - 1, newNode);
                     }
@@ -918,7 +919,13 @@ namespace XRefDrawOrder
                 return false;
             }
 
-            // The ModelSpace group is added before any xref nodes, so when it exists it is always
+            // ProcessXRefsToTreeView clears the list, so the xref nodes go in first.
+            if (XRefEnts.Count > 0)
+            {
+                Utilities.ProcessXRefsToTreeView(db, XRefListTView, XRefEnts, true, null);
+            }
+
+            // The ModelSpace group is put before any xref nodes, so when it exists it is always
             // Nodes[0]. Code that relies on that position depends on this order.
             if (MSEnts.Count > 0)
             {
@@ -935,12 +942,7 @@ namespace XRefDrawOrder
                     }
                 }
 
-                XRefListTView.Nodes.Add(MSnode);
-            }
-
-            if (XRefEnts.Count > 0)
-            {
-                Utilities.ProcessXRefsToTreeView(db, XRefListTView, XRefEnts, true, null);
+                XRefListTView.Nodes.Insert(0, MSnode);
             }
             return true;
         }

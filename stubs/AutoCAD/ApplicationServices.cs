@@ -22,7 +22,7 @@ namespace Autodesk.AutoCAD.ApplicationServices.Core
 
 namespace Autodesk.AutoCAD.ApplicationServices
 {
-    public static class Application
+    public static partial class Application
     {
         public static DocumentCollection DocumentManager => Core.Application.DocumentManager;
 

@@ -20,7 +20,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
     public enum DwgVersion { Current = 0 }
 
-    public enum DxfCode { Operator = -4, Start = 0 }
+    public enum DxfCode { Operator = -4, Start = 0, ViewportVisibility = 67 }
 
     /// <summary>Marks a property that the drawing file does not store (it is derived from another one).</summary>
     [AttributeUsage(AttributeTargets.Property)]
@@ -135,7 +135,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
     /// A database-resident object. Objects stay usable after their transaction ends; a transaction that ends
     /// without Commit puts back the state each object had when it was first opened for write.
     /// </summary>
-    public abstract class DBObject : IDisposable
+    public abstract partial class DBObject : IDisposable
     {
         internal Database db;
         internal long handle;
@@ -146,6 +146,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         internal List<ObjectId> contexts = new List<ObjectId>();
 
         public ObjectId ObjectId => id;
+        public ObjectId Id => id;
         public ObjectId OwnerId => ownerId;
         public Database Database => db;
         public bool IsErased => erased;
@@ -226,8 +227,11 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public void Dispose() { }
     }
 
-    public abstract class Entity : DBObject
+    public abstract partial class Entity : DBObject
     {
+        /// <summary>The block that holds the entity.</summary>
+        public ObjectId BlockId => ownerId;
+
         public override AnnotativeStates Annotative { get; set; } = AnnotativeStates.False;
         public string Layer { get; set; } = "0";
 
@@ -250,6 +254,10 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public Point3d Location { get; set; }
         public string Contents { get; set; } = "";
         public double TextHeight { get; set; } = 2.5;
+
+        /// <summary>The contents without format codes: \P is a line break; codes such as \H2.5; and braces go.</summary>
+        public string Text =>
+            System.Text.RegularExpressions.Regex.Replace(Contents.Replace("\\P", "\n"), @"\\[A-Za-z][^;\\]*;|[{}]", "");
 
         /// <summary>Top-left attachment: the text hangs below its location.</summary>
         public override Extents3d GeometricExtents =>
@@ -305,16 +313,20 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public double Width { get; set; }
     }
 
-    public class BlockTableRecord : SymbolTableRecord, IEnumerable<ObjectId>
+    public partial class BlockTableRecord : SymbolTableRecord, IEnumerable<ObjectId>
     {
         public static readonly string ModelSpace = "*Model_Space";
         public static readonly string PaperSpace = "*Paper_Space";
 
         internal List<ObjectId> entities = new List<ObjectId>();
 
-        internal override IEnumerable<ObjectId> Owned => entities;
+        internal override IEnumerable<ObjectId> Owned => drawOrderTable.IsNull ? entities : entities.Concat(new[] { drawOrderTable });
 
-        internal override void AddOwned(DBObject child) { entities.Add(child.ObjectId); }
+        internal override void AddOwned(DBObject child)
+        {
+            if (child is DrawOrderTable) drawOrderTable = child.ObjectId;
+            else entities.Add(child.ObjectId);
+        }
 
         public ObjectId AppendEntity(Entity entity)
         {
@@ -323,7 +335,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
             return entity.ObjectId;
         }
 
-        public IEnumerator<ObjectId> GetEnumerator() => entities.Where(e => !e.IsErased).ToList().GetEnumerator();
+        public IEnumerator<ObjectId> GetEnumerator() => Content.Where(e => !e.IsErased).ToList().GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
@@ -425,7 +437,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
             db.Roots.OfType<ObjectContextCollection>().FirstOrDefault(c => c.Name == name);
     }
 
-    public class Database : IDisposable
+    public partial class Database : IDisposable
     {
         internal readonly Dictionary<long, DBObject> byHandle = new Dictionary<long, DBObject>();
         internal long nextHandle = 1;
@@ -522,6 +534,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
             Clear();
             DrawingFile.Read(this, fileName);
             Filename = Path.GetFullPath(fileName);
+            ResolveXrefs();
         }
 
         public void SaveAs(string fileName, DwgVersion version)
@@ -598,6 +611,9 @@ namespace Autodesk.AutoCAD.DatabaseServices
         internal Transaction(TransactionManager manager) { this.manager = manager; }
 
         public DBObject GetObject(ObjectId id, OpenMode mode) => GetObject(id, mode, false);
+
+        /// <summary>The stand-in locks no layers, so every object opens.</summary>
+        public DBObject GetObject(ObjectId id, OpenMode mode, bool openErased, bool forceOpenOnLockedLayer) => GetObject(id, mode, openErased);
 
         public DBObject GetObject(ObjectId id, OpenMode mode, bool openErased)
         {

@@ -42,6 +42,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
                         if (!Equals(p.GetValue(o), p.GetValue(fresh))) w.WriteLine("  " + p.Name + "=" + Format(p.GetValue(o)));
                     if (o.contexts.Count > 0)
                         w.WriteLine("  Contexts=" + string.Join(",", o.contexts.Select(Hex)));
+                    if (o is DrawOrderTable dot && dot.GetFullDrawOrder(0).Count > 0)
+                        w.WriteLine("  Order=" + string.Join(",", dot.GetFullDrawOrder(0).Select(Hex)));
                 }
             }
         }
@@ -82,6 +84,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
                     if (o.Value.TryGetValue(p.Name, out string v)) p.SetValue(o.Key, Parse(db, p.PropertyType, v));
                 if (o.Value.TryGetValue("Contexts", out string ctx))
                     o.Key.contexts.AddRange(ctx.Split(',').Select(h => (ObjectId)Parse(db, typeof(ObjectId), h)));
+                if (o.Key is DrawOrderTable dot && o.Value.TryGetValue("Order", out string order))
+                    dot.order.AddRange(order.Split(',').Select(h => (ObjectId)Parse(db, typeof(ObjectId), h)));
             }
             if (header.TryGetValue("CANNOSCALE", out string scale)) db.CannoscaleId = (ObjectId)Parse(db, typeof(ObjectId), scale);
         }

@@ -50,7 +50,8 @@ namespace Autodesk.AutoCAD.EditorInput
 
     /// <summary>
     /// Group codes and -4 operators ("&lt;or" ... "or&gt;", and, not, xor). Codes the stand-in tests: 0 (object
-    /// type by DXF name), 8 (layer), 2 (block name); names take AutoCAD's wildcards * ? and comma lists.
+    /// type by DXF name), 8 (layer), 2 (block name), 67 (0 in model space, 1 in paper space); names take
+    /// AutoCAD's wildcards * ? and comma lists.
     /// </summary>
     public class SelectionFilter
     {
@@ -94,6 +95,7 @@ namespace Autodesk.AutoCAD.EditorInput
                 case 0: return Wild(pattern, RXClass.Of(e.GetType()).DxfName);
                 case 8: return Wild(pattern, e.Layer);
                 case 2: return e is BlockReference br && Wild(pattern, br.Name);
+                case 67: return pattern == ((e.OwnerId.Object as BlockTableRecord)?.Name == BlockTableRecord.ModelSpace ? "0" : "1");
                 default: return false;
             }
         }
@@ -102,7 +104,7 @@ namespace Autodesk.AutoCAD.EditorInput
             pattern.Split(',').Any(p => Regex.IsMatch(value ?? "", "^" + Regex.Escape(p.Trim()).Replace("\\*", ".*").Replace("\\?", ".") + "$", RegexOptions.IgnoreCase));
     }
 
-    public class Editor
+    public partial class Editor
     {
         private readonly Document document;
         private ViewTableRecord view = new ViewTableRecord { Height = 10, Width = 10 };
