@@ -51,6 +51,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
                         w.WriteLine("  Vertices=" + string.Join(";", pl.vertices.Select(v => Format(v))));
                     if (o.contexts.Count > 0)
                         w.WriteLine("  Contexts=" + string.Join(",", o.contexts.Select(Hex)));
+                    if (o is DrawOrderTable dot && dot.GetFullDrawOrder(0).Count > 0)
+                        w.WriteLine("  Order=" + string.Join(",", dot.GetFullDrawOrder(0).Select(Hex)));
                 }
             }
         }
@@ -106,6 +108,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
                     foreach (string e in entries.Split(','))
                         d.entries.Add(new KeyValuePair<string, ObjectId>((string)Parse(db, typeof(string), e.Substring(0, e.LastIndexOf(':')).Replace("\\c", ",")),
                                                                          (ObjectId)Parse(db, typeof(ObjectId), e.Substring(e.LastIndexOf(':') + 1))));
+                if (o.Key is DrawOrderTable dot && o.Value.TryGetValue("Order", out string order))
+                    dot.order.AddRange(order.Split(',').Select(h => (ObjectId)Parse(db, typeof(ObjectId), h)));
             }
             if (header.TryGetValue("CANNOSCALE", out string scale)) db.CannoscaleId = (ObjectId)Parse(db, typeof(ObjectId), scale);
             if (header.TryGetValue("CLAYER", out string layer)) db.Clayer = (ObjectId)Parse(db, typeof(ObjectId), layer);
