@@ -339,7 +339,7 @@ namespace GARDANIA.MUTCD.Characters
             {
                 DrawTarget.FillPath(StrokeBrush, CharacterPaths[0]);
             }
-            else
+            else if (CharacterStructureCount > 1) // A character with no paths, such as a space, draws nothing
             {
                 if (!NoVoidCharacters.Contains(this.characterString))
                 {
@@ -386,7 +386,7 @@ namespace GARDANIA.MUTCD.Characters
                 else
                     ACADFuncs.ShapeToACADPolyline(ShapeEntities, CharacterPaths[0]);
             }
-            else
+            else if (CharacterStructureCount > 1) // A character with no paths, such as a space, adds nothing
             {
                 if (!NoVoidCharacters.Contains(this.characterString))
                 {
