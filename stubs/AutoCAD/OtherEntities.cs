@@ -21,11 +21,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public Vector3d MinorAxis { get; set; }
     }
 
-    public class Hatch : Entity
-    {
-        public string PatternName { get; set; } = "";
-    }
-
     public class Leader : Entity
     {
         public ObjectId Annotation { get; set; }
