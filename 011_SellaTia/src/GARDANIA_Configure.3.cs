@@ -57,7 +57,9 @@ namespace SellaTia {
             using ( StreamWriter sw = new StreamWriter( Path.Combine( appPath, "ShortCutDump.txt" ) ) ) {
                 try {
                     string startMenuPath = Environment.GetFolderPath( Environment.SpecialFolder.Programs );
-                    string desktopDir = Path.Combine( startMenuPath, @"Autodesk\GARDANIA Customisation" );
+                    // Joined folder by folder: where there is no Start menu folder the path stays
+                    // relative, and a relative path with a backslash is made as one folder.
+                    string desktopDir = Path.Combine( startMenuPath, "Autodesk", "GARDANIA Customisation" );
 
                     //---If the desktopDir is missing, create it.---
                     if ( !Directory.Exists( desktopDir ) ) {

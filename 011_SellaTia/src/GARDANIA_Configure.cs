@@ -25,9 +25,9 @@ namespace SellaTia
         private float VersionNumber = 5.3f;
         public ProfileData profData = new ProfileData();
 
-        public object acAppObj;
+        public dynamic acAppObj;
         public string acadVersion = string.Empty;
-        public object prefs;
+        public dynamic prefs;
         public string bannerText = string.Empty;
         public string dtShortcutText = string.Empty;
         public string dtScTarget = string.Empty;
@@ -53,6 +53,9 @@ namespace SellaTia
             // Starts empty for every instance, keyed by PID, so running AutoCAD processes are
             // gathered fresh each time.
             AcadProcs = new Dictionary<string, string>();
+
+            // Both the screen and the silent setup start from the running AutoCAD.
+            GetRunningAcad();
         }
     }
 }

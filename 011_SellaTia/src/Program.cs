@@ -34,6 +34,13 @@ namespace SellaTia
                 ListBox lbProfiles = new ListBox();
                 TreeView tvPaths = new TreeView();
                 Label lblStatus = new Label();
+                RichTextBox richTextBoxMessages = new RichTextBox();
+                // The steps fill these controls through Invoke, which needs their window handles.
+                IntPtr handle = lbProfiles.Handle;
+                handle = lblStatus.Handle;
+                handle = richTextBoxMessages.Handle;
+                if (!acadSetup.SetVariablesGetProfileData(richTextBoxMessages))
+                    return;
                 acadSetup.ProfilesToListBox(lbProfiles, lblStatus, acadSetup.Profiles);
                 // The first entry is only the default after ProfilesToListBox has filled and
                 // selected it; with no selection, SelectedItem is null and ToString throws.
