@@ -28,12 +28,16 @@ namespace GARDANIA.Tests
     /// </summary>
     public class SignLibraryTests
     {
-        static SignLibraryTests()
+        /// <summary>
+        /// GARDANIA.dll is not copied beside the tests: it is the file the stand-in netloads. The resolver is set as
+        /// the test assembly loads, before anything (such as CreateObject scanning the tests' folder) asks for it.
+        /// </summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void ResolveFromPluginFolder()
         {
             AppDomain.CurrentDomain.AssemblyResolve += FromPluginFolder;
         }
 
-        /// <summary>GARDANIA.dll is not copied beside the tests: it is the file the stand-in netloads.</summary>
         private static Assembly FromPluginFolder(object sender, ResolveEventArgs e) =>
             new AssemblyName(e.Name).Name == "GARDANIA" ? Assembly.LoadFrom(Path.Combine(StandIn.PluginFolder, "GARDANIA.dll")) : null;
 
@@ -204,4 +208,11 @@ namespace GARDANIA.Tests
                 outlines.Cast<Polyline2d>().Select(p => p.GeometricExtents.MinPoint + " " + p.GeometricExtents.MaxPoint).ToArray());
         }
     }
+}
+
+namespace System.Runtime.CompilerServices
+{
+    /// <summary>Lets the compiler emit a module initializer for .NET Framework.</summary>
+    [AttributeUsage(AttributeTargets.Method)]
+    internal sealed class ModuleInitializerAttribute : Attribute { }
 }
