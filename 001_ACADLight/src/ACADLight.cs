@@ -15,6 +15,8 @@ using GARDANIA;
 using GARDANIA.TaskProgress;
 using GARDANIA.Geometry;
 
+using ZalsaLor;
+
 namespace ACAD_Light
 {
     /// <summary>

@@ -20,7 +20,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
     public enum DwgVersion { Current = 0 }
 
-    public enum DxfCode { Operator = -4, Start = 0, ExtendedDataAsciiString = 1000, ExtendedDataRegAppName = 1001 }
+    public enum DxfCode { Operator = -4, Start = 0, LayerName = 8, ExtendedDataAsciiString = 1000, ExtendedDataRegAppName = 1001 }
 
     /// <summary>Marks a property that the drawing file does not store (it is derived from another one).</summary>
     [AttributeUsage(AttributeTargets.Property)]
@@ -261,7 +261,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
     }
 
-    public abstract class Entity : DBObject
+    public abstract partial class Entity : DBObject
     {
         public override AnnotativeStates Annotative { get; set; } = AnnotativeStates.False;
         public string Layer { get; set; } = "0";
@@ -306,7 +306,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
                           new Point3d(Location.X + 0.8 * TextHeight * Math.Max(1, Contents.Length), Location.Y, Location.Z));
     }
 
-    public class BlockReference : Entity
+    public partial class BlockReference : Entity
     {
         public BlockReference() { }
 

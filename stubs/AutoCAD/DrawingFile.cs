@@ -1,6 +1,7 @@
 // Stand-in for the DWG format (AutoCAD can't be had here): the stand-in's own plain-text drawing file.
 // The first six characters name the release, as in a DWG file. Then header variables (NAME=value), then one
-// object a line, "<handle> <type> <owner handle>", each followed by its properties indented as "  Name=value".
+// object a line, "<handle> <type> <owner handle>", each followed by its properties indented as "  Name=value"
+// (a block reference's dynamic properties as "DynamicProperties=name:value;...").
 // Handles are hexadecimal; an owner of 0 marks a root object (a table, the scale list). Owners come before
 // what they own.
 using System;
@@ -49,6 +50,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
                         w.WriteLine("  XData=" + string.Join("|", o.xdata.Select(tv => tv.TypeCode + ":" + Format(tv.Value).Replace("|", "\\p"))));
                     if (o is Polyline pl && pl.vertices.Count > 0)
                         w.WriteLine("  Vertices=" + string.Join(";", pl.vertices.Select(v => Format(v))));
+                    if (o is BlockReference br && br.dynamicProperties.Count > 0)
+                        w.WriteLine("  DynamicProperties=" + string.Join(";", br.dynamicProperties.Select(dp => Format(dp.Key) + ":" + Fmt.D(dp.Value))));
                     if (o.contexts.Count > 0)
                         w.WriteLine("  Contexts=" + string.Join(",", o.contexts.Select(Hex)));
                 }
@@ -102,6 +105,9 @@ namespace Autodesk.AutoCAD.DatabaseServices
                     }
                 if (o.Key is Polyline pline && o.Value.TryGetValue("Vertices", out string vertices))
                     pline.vertices.AddRange(vertices.Split(';').Select(v => (Point3d)Parse(db, typeof(Point3d), v)));
+                if (o.Key is BlockReference bref && o.Value.TryGetValue("DynamicProperties", out string dynamic))
+                    foreach (string dp in dynamic.Split(';'))
+                        bref.dynamicProperties.Add(new KeyValuePair<string, double>((string)Parse(db, typeof(string), dp.Substring(0, dp.LastIndexOf(':'))), Fmt.Parse(dp.Substring(dp.LastIndexOf(':') + 1))));
                 if (o.Key is DBDictionary d && o.Value.TryGetValue("Entries", out string entries) && entries.Length > 0)
                     foreach (string e in entries.Split(','))
                         d.entries.Add(new KeyValuePair<string, ObjectId>((string)Parse(db, typeof(string), e.Substring(0, e.LastIndexOf(':')).Replace("\\c", ",")),

@@ -177,6 +177,16 @@ namespace Autodesk.AutoCAD.EditorInput
                 : new PromptSelectionResult(PromptStatus.OK, new SelectionSet(chosen));
         }
 
+        /// <summary>The objects wholly inside the window that the filter accepts, as "w x1,y1 x2,y2" selects; none gives Error.</summary>
+        public PromptSelectionResult SelectWindow(Point3d pt1, Point3d pt2, SelectionFilter filter)
+        {
+            List<ObjectId> chosen = Pick("w " + Fmt.D(pt1.X) + "," + Fmt.D(pt1.Y) + " " + Fmt.D(pt2.X) + "," + Fmt.D(pt2.Y))
+                .Where(e => filter == null || filter.Accepts(e)).Select(e => e.ObjectId).ToList();
+            return chosen.Count == 0
+                ? new PromptSelectionResult(PromptStatus.Error, null)
+                : new PromptSelectionResult(PromptStatus.OK, new SelectionSet(chosen));
+        }
+
         private List<Entity> Pick(string line)
         {
             Database db = document.Database;

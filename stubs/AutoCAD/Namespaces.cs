@@ -8,3 +8,8 @@ namespace Autodesk.AutoCAD.LayerManager
 {
     internal static class NamespaceMarker { }
 }
+
+namespace Autodesk.AutoCAD.Windows
+{
+    internal static class NamespaceMarker { }
+}

@@ -1,0 +1,10 @@
+namespace GARDANIA.Geometry
+{
+    /// <summary>
+    /// A boundary polyline for the triangulation. The lighting grid passes none, so it has no
+    /// members yet.
+    /// </summary>
+    public class PolyLine
+    {
+    }
+}
