@@ -9,11 +9,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public GraphicsInterface.Drawable Drawable => this;
     }
 
-    public class DBPoint : Entity
-    {
-        public Point3d Position { get; set; }
-    }
-
     public class Ellipse : Entity
     {
         public Point3d Center { get; set; }

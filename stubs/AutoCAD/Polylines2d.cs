@@ -62,7 +62,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
             this.closed = closed;
         }
 
-        public Colors.Color Color { get; set; }
 
         public override Extents3d GeometricExtents => Bulges.Extents(vertices, bulges, closed, elevation);
     }
@@ -103,7 +102,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         private HatchPatternType patternType;
         public string PatternName { get; set; } = "";
 
-        public Colors.Color Color { get; set; }
 
         public void SetHatchPattern(HatchPatternType patType, string name)
         {
