@@ -18,13 +18,17 @@ namespace Autodesk.AutoCAD.ApplicationServices.Core
         /// <summary>Release 21 (AutoCAD 2017), the one behind ProgId AutoCAD.Application.21.</summary>
         public static Version Version => new Version(21, 0, 0, 0);
 
-        /// <summary>The system variables the plug-in reads: CLAYER (current layer name) and TEMPPREFIX.</summary>
+        /// <summary>The system variables the plug-in reads: CLAYER (current layer name), TEMPPREFIX, DWGPREFIX and DWGNAME (the drawing's folder, with a separator at its end, and file name) and CANNOSCALEVALUE.</summary>
         public static object GetSystemVariable(string name)
         {
-            Database db = DocumentManager.MdiActiveDocument.Database;
+            Document doc = DocumentManager.MdiActiveDocument;
+            Database db = doc.Database;
             switch (name.ToUpperInvariant())
             {
                 case "CLAYER": return ((SymbolTableRecord)db.Clayer.Object).Name;
+                case "DWGPREFIX": return System.IO.Path.GetDirectoryName(doc.Name) + System.IO.Path.DirectorySeparatorChar;
+                case "DWGNAME": return System.IO.Path.GetFileName(doc.Name);
+                case "CANNOSCALEVALUE": return db.Cannoscale.Scale;
                 case "TEMPPREFIX": return System.IO.Path.GetTempPath();
                 default: throw new Runtime.Exception(Runtime.ErrorStatus.InvalidInput, "system variable " + name);
             }
@@ -34,7 +38,7 @@ namespace Autodesk.AutoCAD.ApplicationServices.Core
 
 namespace Autodesk.AutoCAD.ApplicationServices
 {
-    public static class Application
+    public static partial class Application
     {
         public static DocumentCollection DocumentManager => Core.Application.DocumentManager;
 
@@ -47,7 +51,7 @@ namespace Autodesk.AutoCAD.ApplicationServices
         public static void ShowModelessDialog(System.Windows.Forms.Form formToShow) { formToShow.Show(); }
     }
 
-    public class DocumentCollection : IEnumerable
+    public partial class DocumentCollection : IEnumerable
     {
         private readonly List<Document> documents = new List<Document>();
 
@@ -61,14 +65,14 @@ namespace Autodesk.AutoCAD.ApplicationServices
             if (fileName != null) db.ReadDwgFile(fileName, FileShare.Read, true, "");
             Document doc = new Document(db, fileName == null ? Path.GetFullPath("Drawing" + (documents.Count + 1) + ".dwg") : db.Filename);
             documents.Add(doc);
-            MdiActiveDocument = doc;
+            Activate(doc);
             return doc;
         }
 
         public IEnumerator GetEnumerator() => documents.GetEnumerator();
     }
 
-    public class Document
+    public partial class Document
     {
         internal int locks;
 

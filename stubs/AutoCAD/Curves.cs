@@ -270,7 +270,7 @@ namespace Autodesk.AutoCAD.Geometry
         }
     }
 
-    public struct Vector3d
+    public partial struct Vector3d
     {
         public Vector3d(double x, double y, double z) { X = x; Y = y; Z = z; }
         public double X { get; }

@@ -41,6 +41,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public bool IsErased => Object?.IsErased ?? false;
         public Database Database => Object?.Database;
         public RXClass ObjectClass => Object == null ? null : RXClass.Of(Object.GetType());
+        public DBObject GetObject(OpenMode mode) => Database.TransactionManager.TopTransaction.GetObject(this, mode);
 
         internal DBObject Object
         {
@@ -135,7 +136,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
     /// A database-resident object. Objects stay usable after their transaction ends; a transaction that ends
     /// without Commit puts back the state each object had when it was first opened for write.
     /// </summary>
-    public abstract class DBObject : GraphicsInterface.Drawable
+    public abstract partial class DBObject : GraphicsInterface.Drawable
     {
         internal Database db;
         internal long handle;
@@ -261,7 +262,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
     }
 
-    public abstract class Entity : DBObject
+    public abstract partial class Entity : DBObject
     {
         public override AnnotativeStates Annotative { get; set; } = AnnotativeStates.False;
         public string Layer { get; set; } = "0";
@@ -288,6 +289,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public Point3d Position { get; set; }
         public string TextString { get; set; } = "";
         public double Height { get; set; } = 2.5;
+        public double Rotation { get; set; }
 
         /// <summary>A plain box: each character taken as wide as 0.8 of the height.</summary>
         public override Extents3d GeometricExtents =>
@@ -299,6 +301,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public Point3d Location { get; set; }
         public string Contents { get; set; } = "";
         public double TextHeight { get; set; } = 2.5;
+        public double Rotation { get; set; }
 
         /// <summary>Top-left attachment: the text hangs below its location.</summary>
         public override Extents3d GeometricExtents =>
@@ -306,7 +309,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
                           new Point3d(Location.X + 0.8 * TextHeight * Math.Max(1, Contents.Length), Location.Y, Location.Z));
     }
 
-    public class BlockReference : Entity
+    public partial class BlockReference : Entity
     {
         public BlockReference() { }
 
@@ -354,7 +357,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public double Width { get; set; }
     }
 
-    public class BlockTableRecord : SymbolTableRecord, IEnumerable<ObjectId>
+    public partial class BlockTableRecord : SymbolTableRecord, IEnumerable<ObjectId>
     {
         public static readonly string ModelSpace = "*Model_Space";
         public static readonly string PaperSpace = "*Paper_Space";
@@ -438,6 +441,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
     {
         public double PaperUnits { get; set; } = 1;
         public double DrawingUnits { get; set; } = 1;
+        public double Scale => PaperUnits / DrawingUnits;
     }
 
     public class ObjectContextCollection : DBObject, IEnumerable<ObjectContext>
@@ -529,6 +533,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
                 ?? (ObjectContextCollection)AddObject(new ObjectContextCollection { Name = "ACDB_ANNOTATIONSCALES" }, null);
             if (Cannoscale == null) Cannoscale = (AnnotationScale)(scales.GetContext("1:1") ?? AddObject(new AnnotationScale { Name = "1:1" }, scales));
             AddDefaultLayers();
+            AddDefaultMLeaderStyle();
         }
 
         /// <summary>Makes an object database-resident under its owner (null for a root object).</summary>

@@ -49,6 +49,11 @@ namespace Autodesk.AutoCAD.DatabaseServices
                         w.WriteLine("  XData=" + string.Join("|", o.xdata.Select(tv => tv.TypeCode + ":" + Format(tv.Value).Replace("|", "\\p"))));
                     if (o is Polyline pl && pl.vertices.Count > 0)
                         w.WriteLine("  Vertices=" + string.Join(";", pl.vertices.Select(v => Format(v))));
+                    if (o is MLeader ml)
+                    {
+                        w.WriteLine("  Contents=" + Format(ml.contents));
+                        w.WriteLine("  LeaderPoints=" + string.Join(";", ml.leaderPoints.Select(v => Format(v))));
+                    }
                     if (o.contexts.Count > 0)
                         w.WriteLine("  Contexts=" + string.Join(",", o.contexts.Select(Hex)));
                 }
@@ -102,6 +107,11 @@ namespace Autodesk.AutoCAD.DatabaseServices
                     }
                 if (o.Key is Polyline pline && o.Value.TryGetValue("Vertices", out string vertices))
                     pline.vertices.AddRange(vertices.Split(';').Select(v => (Point3d)Parse(db, typeof(Point3d), v)));
+                if (o.Key is MLeader ml && o.Value.TryGetValue("Contents", out string contents))
+                {
+                    ml.contents = (string)Parse(db, typeof(string), contents);
+                    ml.leaderPoints.AddRange(o.Value["LeaderPoints"].Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Select(v => (Point3d)Parse(db, typeof(Point3d), v)));
+                }
                 if (o.Key is DBDictionary d && o.Value.TryGetValue("Entries", out string entries) && entries.Length > 0)
                     foreach (string e in entries.Split(','))
                         d.entries.Add(new KeyValuePair<string, ObjectId>((string)Parse(db, typeof(string), e.Substring(0, e.LastIndexOf(':')).Replace("\\c", ",")),

@@ -5,6 +5,7 @@ using Autodesk.AutoCAD.ApplicationServices.Core;
 using Autodesk.AutoCAD.EditorInput;
 using Autodesk.AutoCAD.Runtime;
 using ZalsaLor.Classes;
+using GARDANIA;
 
 namespace ZalsaLor
 {

@@ -555,5 +555,168 @@ namespace ZalsaLor
         }
 
         #endregion
+
+        #region Layer lists and standard layer names
+
+        /// <summary>
+        /// The drawing's layer names, kept for the layer lists of a form.
+        /// </summary>
+        public static string[] DrawingLayers { get; set; }
+
+        /// <summary>
+        /// The standard layer names together with the drawing's, kept for the layer lists of a form.
+        /// </summary>
+        public static string[] StandardAndDwgLayers { get; set; }
+
+        public static string[] GetAllDrawingLayerNames()
+        {
+            Database db = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database;
+            using (Transaction tr = db.TransactionManager.StartTransaction())
+            {
+                LayerTable lt = (LayerTable)tr.GetObject(db.LayerTableId, OpenMode.ForRead);
+                string[] names = lt.Cast<ObjectId>().Select(id => ((LayerTableRecord)tr.GetObject(id, OpenMode.ForRead)).Name).ToArray();
+                tr.Commit();
+                return names;
+            }
+        }
+
+        /// <summary>
+        /// The standard layer names and the drawing's, each once whatever its case, in alphabetical order.
+        /// </summary>
+        public static string[] GetStdAndDwgLayerNames()
+        {
+            return StandardLayerNames().Concat(GetAllDrawingLayerNames()).Distinct(StringComparer.OrdinalIgnoreCase).OrderBy(n => n, StringComparer.OrdinalIgnoreCase).ToArray();
+        }
+
+        /// <summary>
+        /// The standard layer for dimensions and leaders.
+        /// </summary>
+        public static string SetStandardDIMLayer()
+        {
+            return "MR_DIM";
+        }
+
+        /// <summary>
+        /// The standard text layer for a text height: 2.5 gives "MR_TXT_025" and 5 gives "MR_TXT_050".
+        /// </summary>
+        public static string SetStandardTextLayer(double TextHeight)
+        {
+            return "MR_TXT_" + Math.Round(TextHeight * 10).ToString("000");
+        }
+
+        public static bool CheckLayerExists(string LayerName)
+        {
+            Database db = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database;
+            using (Transaction tr = db.TransactionManager.StartTransaction())
+            {
+                LayerTable lt = (LayerTable)tr.GetObject(db.LayerTableId, OpenMode.ForRead);
+                bool exists = lt.Has(LayerName);
+                tr.Commit();
+                return exists;
+            }
+        }
+
+        /// <summary>
+        /// True when the standard layer definitions hold the name, in any case.
+        /// </summary>
+        public static bool CheckIfStandardLayer(string LayerName)
+        {
+            return StandardLayerNames().Contains(LayerName, StringComparer.OrdinalIgnoreCase);
+        }
+
+        /// <summary>
+        /// Adds the layer with the settings the standard layer definitions give it.
+        /// </summary>
+        public static void AddStandardLayer(string LayerName)
+        {
+            LayerInfo info = GetStandardLayerInfo(LayerName);
+            AddALayer(info.Name, info.ColourNumber, info.LineType, info.LineWeightIndex, info.PlotStyle, info.Description);
+        }
+
+        private static List<string> StandardLayerNames()
+        {
+            string CustPath = Utilities.GetXDirectoriesUp(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), 3);
+            XmlDocument doc = new XmlDocument();
+            doc.Load(Path.Combine(Path.Combine(CustPath, "LayerStates"), "Standard Layer Definitions.xml"));
+            return doc.DocumentElement.ChildNodes.Cast<XmlNode>().Select(node => node.Attributes["name"].Value).ToList();
+        }
+
+        #endregion
+
+        #region Moving entities between layers
+
+        /// <summary>
+        /// Moves every entity on one layer to another. The entities keep the look the old layer gave them: a
+        /// colour, linetype, lineweight or plot style that was ByLayer is set to the value given.
+        /// </summary>
+        public static void ChangeLayerOfEntities(string FromLayer, string ToLayer, short ColourNum, ObjectId LType, LineWeight LWeight, string PStyle)
+        {
+            Database db = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database;
+            using (Transaction tr = db.TransactionManager.StartTransaction())
+            {
+                string ltypeName = ((LinetypeTableRecord)tr.GetObject(LType, OpenMode.ForRead)).Name;
+                foreach (Entity ent in EntitiesOnLayer(tr, db, FromLayer))
+                {
+                    ent.Layer = ToLayer;
+                    if (ent.Color.ColorMethod == ColorMethod.ByLayer)
+                        ent.Color = Color.FromColorIndex(ColorMethod.ByAci, ColourNum);
+                    if (string.Equals(ent.Linetype, "ByLayer", StringComparison.OrdinalIgnoreCase))
+                        ent.Linetype = ltypeName;
+                    if (ent.LineWeight == LineWeight.ByLayer)
+                        ent.LineWeight = LWeight;
+                    if (string.Equals(ent.PlotStyleName, "ByLayer", StringComparison.OrdinalIgnoreCase))
+                        ent.PlotStyleName = PStyle;
+                }
+                tr.Commit();
+            }
+        }
+
+        /// <summary>
+        /// Moves the entities on one layer that have the given linetype to another layer, where they take that
+        /// layer's look again: colour, linetype, lineweight and plot style ByLayer.
+        /// </summary>
+        public static void ChangeLayerOfSelectEnts(string LineType, string FromLayer, string ToLayer)
+        {
+            Database db = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database;
+            using (Transaction tr = db.TransactionManager.StartTransaction())
+            {
+                foreach (Entity ent in EntitiesOnLayer(tr, db, FromLayer))
+                {
+                    if (string.Equals(ent.Linetype, LineType, StringComparison.OrdinalIgnoreCase))
+                    {
+                        ent.Layer = ToLayer;
+                        ent.Color = Color.FromColorIndex(ColorMethod.ByLayer, 256);
+                        ent.Linetype = "ByLayer";
+                        ent.LineWeight = LineWeight.ByLayer;
+                        ent.PlotStyleName = "ByLayer";
+                    }
+                }
+                tr.Commit();
+            }
+        }
+
+        /// <summary>
+        /// The entities on the layer in every block of the drawing, model and paper space included, open for write.
+        /// </summary>
+        private static List<Entity> EntitiesOnLayer(Transaction tr, Database db, string LayerName)
+        {
+            List<Entity> found = new List<Entity>();
+            BlockTable bt = (BlockTable)tr.GetObject(db.BlockTableId, OpenMode.ForRead);
+            foreach (ObjectId btrId in bt)
+            {
+                foreach (ObjectId id in (BlockTableRecord)tr.GetObject(btrId, OpenMode.ForRead))
+                {
+                    Entity ent = (Entity)tr.GetObject(id, OpenMode.ForRead);
+                    if (string.Equals(ent.Layer, LayerName, StringComparison.OrdinalIgnoreCase))
+                    {
+                        ent.UpgradeOpen();
+                        found.Add(ent);
+                    }
+                }
+            }
+            return found;
+        }
+
+        #endregion
     }
 }

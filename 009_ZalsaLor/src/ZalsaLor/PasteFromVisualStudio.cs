@@ -68,7 +68,7 @@ namespace ZalsaLor
                 Document doc = Application.DocumentManager.MdiActiveDocument;
                 Editor ed = doc.Editor;
                 Database db = doc.Database;
-                ResultBuffer rb = ed.CurrentUserCoordinateSystem;
+                var rb = ed.CurrentUserCoordinateSystem;
                 // The document is locked, because these commands can run from outside the command
                 // context. Writing to the database without the lock fails.
                 using (DocumentLock dLock = doc.LockDocument())
@@ -114,7 +114,7 @@ namespace ZalsaLor
             Document doc = Application.DocumentManager.MdiActiveDocument;
             Editor ed = doc.Editor;
             Database db = doc.Database;
-            ResultBuffer rb = ed.CurrentUserCoordinateSystem;
+            var rb = ed.CurrentUserCoordinateSystem;
             using (DocumentLock dLock = doc.LockDocument())
             {
                 using (Transaction tran = db.TransactionManager.StartTransaction())
@@ -229,7 +229,7 @@ namespace ZalsaLor
                 Document doc = Application.DocumentManager.MdiActiveDocument;
                 Editor ed = doc.Editor;
                 Database db = doc.Database;
-                ResultBuffer rb = ed.CurrentUserCoordinateSystem;
+                var rb = ed.CurrentUserCoordinateSystem;
                 using (DocumentLock dLock = doc.LockDocument())
                 {
                     using (Transaction tran = db.TransactionManager.StartTransaction())
@@ -271,7 +271,7 @@ namespace ZalsaLor
             Document doc = Application.DocumentManager.MdiActiveDocument;
             Editor ed = doc.Editor;
             Database db = doc.Database;
-            ResultBuffer rb = ed.CurrentUserCoordinateSystem;
+            var rb = ed.CurrentUserCoordinateSystem;
             using (DocumentLock dLock = doc.LockDocument())
             {
                 using (Transaction tran = db.TransactionManager.StartTransaction())
@@ -299,7 +299,7 @@ namespace ZalsaLor
             Document doc = Application.DocumentManager.MdiActiveDocument;
             Editor ed = doc.Editor;
             Database db = doc.Database;
-            ResultBuffer rb = ed.CurrentUserCoordinateSystem;
+            var rb = ed.CurrentUserCoordinateSystem;
             using (DocumentLock dLock = doc.LockDocument())
             {
                 using (Transaction tran = db.TransactionManager.StartTransaction())
@@ -357,7 +357,7 @@ namespace ZalsaLor
                 Document doc = Application.DocumentManager.MdiActiveDocument;
                 Editor ed = doc.Editor;
                 Database db = doc.Database;
-                ResultBuffer rb = ed.CurrentUserCoordinateSystem;
+                var rb = ed.CurrentUserCoordinateSystem;
                 using (DocumentLock dLock = doc.LockDocument())
                 {
                     using (Transaction tran = db.TransactionManager.StartTransaction())
@@ -410,7 +410,7 @@ namespace ZalsaLor
                 Document doc = Application.DocumentManager.MdiActiveDocument;
                 Editor ed = doc.Editor;
                 Database db = doc.Database;
-                ResultBuffer rb = ed.CurrentUserCoordinateSystem;
+                var rb = ed.CurrentUserCoordinateSystem;
                 using (DocumentLock dLock = doc.LockDocument())
                 {
                     using (Transaction tran = db.TransactionManager.StartTransaction())
@@ -495,7 +495,7 @@ namespace ZalsaLor
                 Document doc = Application.DocumentManager.MdiActiveDocument;
                 Editor ed = doc.Editor;
                 Database db = doc.Database;
-                ResultBuffer rb = ed.CurrentUserCoordinateSystem;
+                var rb = ed.CurrentUserCoordinateSystem;
                 using (DocumentLock dLock = doc.LockDocument())
                 {
                     using (Transaction tran = db.TransactionManager.StartTransaction())
@@ -570,7 +570,7 @@ namespace ZalsaLor
                 Document doc = Application.DocumentManager.MdiActiveDocument;
                 Editor ed = doc.Editor;
                 Database db = doc.Database;
-                ResultBuffer rb = ed.CurrentUserCoordinateSystem;
+                var rb = ed.CurrentUserCoordinateSystem;
                 using (DocumentLock dLock = doc.LockDocument())
                 {
                     using (Transaction tran = db.TransactionManager.StartTransaction())
@@ -639,7 +639,7 @@ namespace ZalsaLor
             Document doc = Application.DocumentManager.MdiActiveDocument;
             Editor ed = doc.Editor;
             Database db = doc.Database;
-            ResultBuffer rb = ed.CurrentUserCoordinateSystem;
+            var rb = ed.CurrentUserCoordinateSystem;
             using (DocumentLock dLock = doc.LockDocument())
             {
                 using (Transaction tran = db.TransactionManager.StartTransaction())
@@ -671,7 +671,7 @@ namespace ZalsaLor
             Document doc = Application.DocumentManager.MdiActiveDocument;
             Editor ed = doc.Editor;
             Database db = doc.Database;
-            ResultBuffer rb = ed.CurrentUserCoordinateSystem;
+            var rb = ed.CurrentUserCoordinateSystem;
             using (DocumentLock dLock = doc.LockDocument())
             {
                 using (Transaction tran = db.TransactionManager.StartTransaction())

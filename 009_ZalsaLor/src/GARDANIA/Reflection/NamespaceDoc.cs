@@ -1,0 +1,9 @@
+namespace GARDANIA.Reflection
+{
+    /// <summary>
+    /// This class holds no members and declares no behaviour of its own.
+    /// </summary>
+    class NamespaceDoc
+    {
+    }
+}

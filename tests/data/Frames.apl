@@ -1,0 +1,20 @@
+[General]
+title=Road frames
+[SL1]
+type=803
+angle=30
+BLMX=1000
+BLMY=2000
+hscale=500
+pagelen=420
+pagewid=297
+[SL2]
+type=803
+angle=0
+BLMX=3500
+BLMY=2000
+hscale=250
+pagelen=420
+pagewid=297
+[Reference]
+type=803
