@@ -41,6 +41,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public bool IsErased => Object?.IsErased ?? false;
         public Database Database => Object?.Database;
         public RXClass ObjectClass => Object == null ? null : RXClass.Of(Object.GetType());
+        public DBObject GetObject(OpenMode mode) => Database.TransactionManager.TopTransaction.GetObject(this, mode);
 
         internal DBObject Object
         {
@@ -291,6 +292,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public Point3d Position { get; set; }
         public string TextString { get; set; } = "";
         public double Height { get; set; } = 2.5;
+        public double Rotation { get; set; }
 
         /// <summary>A plain box: each character taken as wide as 0.8 of the height.</summary>
         public override Extents3d GeometricExtents =>
@@ -302,6 +304,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public Point3d Location { get; set; }
         public string Contents { get; set; } = "";
         public double TextHeight { get; set; } = 2.5;
+        public double Rotation { get; set; }
 
         /// <summary>The contents without format codes: \P is a line break; codes such as \H2.5; and braces go.</summary>
         public string Text =>
@@ -449,6 +452,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
     {
         public double PaperUnits { get; set; } = 1;
         public double DrawingUnits { get; set; } = 1;
+        public double Scale => PaperUnits / DrawingUnits;
     }
 
     public class ObjectContextCollection : DBObject, IEnumerable<ObjectContext>
@@ -540,6 +544,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
                 ?? (ObjectContextCollection)AddObject(new ObjectContextCollection { Name = "ACDB_ANNOTATIONSCALES" }, null);
             if (Cannoscale == null) Cannoscale = (AnnotationScale)(scales.GetContext("1:1") ?? AddObject(new AnnotationScale { Name = "1:1" }, scales));
             AddDefaultLayers();
+            AddDefaultMLeaderStyle();
         }
 
         /// <summary>Makes an object database-resident under its owner (null for a root object).</summary>

@@ -52,6 +52,11 @@ namespace Autodesk.AutoCAD.DatabaseServices
                         w.WriteLine("  Vertices=" + string.Join(";", pl.vertices.Select(v => Format(v))));
                     if (o is BlockReference br && br.dynamicProperties.Count > 0)
                         w.WriteLine("  DynamicProperties=" + string.Join(";", br.dynamicProperties.Select(dp => Format(dp.Key) + ":" + Fmt.D(dp.Value))));
+                    if (o is MLeader ml)
+                    {
+                        w.WriteLine("  Contents=" + Format(ml.contents));
+                        w.WriteLine("  LeaderPoints=" + string.Join(";", ml.leaderPoints.Select(v => Format(v))));
+                    }
                     if (o.contexts.Count > 0)
                         w.WriteLine("  Contexts=" + string.Join(",", o.contexts.Select(Hex)));
                     if (o is DrawOrderTable dot && dot.GetFullDrawOrder(0).Count > 0)
@@ -110,6 +115,11 @@ namespace Autodesk.AutoCAD.DatabaseServices
                 if (o.Key is BlockReference bref && o.Value.TryGetValue("DynamicProperties", out string dynamic))
                     foreach (string dp in dynamic.Split(';'))
                         bref.dynamicProperties.Add(new KeyValuePair<string, double>((string)Parse(db, typeof(string), dp.Substring(0, dp.LastIndexOf(':'))), Fmt.Parse(dp.Substring(dp.LastIndexOf(':') + 1))));
+                if (o.Key is MLeader ml && o.Value.TryGetValue("Contents", out string contents))
+                {
+                    ml.contents = (string)Parse(db, typeof(string), contents);
+                    ml.leaderPoints.AddRange(o.Value["LeaderPoints"].Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Select(v => (Point3d)Parse(db, typeof(Point3d), v)));
+                }
                 if (o.Key is DBDictionary d && o.Value.TryGetValue("Entries", out string entries) && entries.Length > 0)
                     foreach (string e in entries.Split(','))
                         d.entries.Add(new KeyValuePair<string, ObjectId>((string)Parse(db, typeof(string), e.Substring(0, e.LastIndexOf(':')).Replace("\\c", ",")),
