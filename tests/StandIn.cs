@@ -98,8 +98,9 @@ namespace GARDANIA.Tests
 
         public static List<Form> OpenForms()
         {
+            // The screens' thread may open or close one while this reads the list: then it is read again later.
             try { return Application.OpenForms.Cast<Form>().ToList(); }
-            catch (InvalidOperationException) { return new List<Form>(); }
+            catch (Exception ex) when (ex is InvalidOperationException || ex is IndexOutOfRangeException || ex is ArgumentException) { return new List<Form>(); }
         }
 
         /// <summary>Runs an action on the screens' thread and waits for it.</summary>
