@@ -18,7 +18,7 @@ namespace Autodesk.AutoCAD.ApplicationServices.Core
         /// <summary>Release 21 (AutoCAD 2017), the one behind ProgId AutoCAD.Application.21.</summary>
         public static Version Version => new Version(21, 0, 0, 0);
 
-        /// <summary>The system variables the plug-in reads: CLAYER (current layer name) and TEMPPREFIX.</summary>
+        /// <summary>The system variables the plug-in reads: CLAYER (current layer name), TEMPPREFIX, and TILEMODE and CVPORT (1 and 2 on the Model layout, 0 and 1 on a paper-space one).</summary>
         public static object GetSystemVariable(string name)
         {
             Database db = DocumentManager.MdiActiveDocument.Database;
@@ -26,6 +26,8 @@ namespace Autodesk.AutoCAD.ApplicationServices.Core
             {
                 case "CLAYER": return ((SymbolTableRecord)db.Clayer.Object).Name;
                 case "TEMPPREFIX": return System.IO.Path.GetTempPath();
+                case "TILEMODE": return (short)(LayoutManager.Current.CurrentLayout == "Model" ? 1 : 0);
+                case "CVPORT": return (short)(LayoutManager.Current.CurrentLayout == "Model" ? 2 : 1);
                 default: throw new Runtime.Exception(Runtime.ErrorStatus.InvalidInput, "system variable " + name);
             }
         }
@@ -34,7 +36,7 @@ namespace Autodesk.AutoCAD.ApplicationServices.Core
 
 namespace Autodesk.AutoCAD.ApplicationServices
 {
-    public static class Application
+    public static partial class Application
     {
         public static DocumentCollection DocumentManager => Core.Application.DocumentManager;
 

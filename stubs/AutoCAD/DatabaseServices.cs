@@ -26,7 +26,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
     [AttributeUsage(AttributeTargets.Property)]
     internal sealed class NotSavedAttribute : Attribute { }
 
-    public struct ObjectId : IEquatable<ObjectId>
+    public partial struct ObjectId : IEquatable<ObjectId>
     {
         private static readonly Dictionary<long, DBObject> live = new Dictionary<long, DBObject>();
         private static long nextId = 1;
@@ -135,7 +135,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
     /// A database-resident object. Objects stay usable after their transaction ends; a transaction that ends
     /// without Commit puts back the state each object had when it was first opened for write.
     /// </summary>
-    public abstract class DBObject : GraphicsInterface.Drawable
+    public abstract partial class DBObject : GraphicsInterface.Drawable
     {
         internal Database db;
         internal long handle;
@@ -261,10 +261,13 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
     }
 
-    public abstract class Entity : DBObject
+    public abstract partial class Entity : DBObject
     {
         public override AnnotativeStates Annotative { get; set; } = AnnotativeStates.False;
-        public string Layer { get; set; } = "0";
+        internal string layer;
+
+        /// <summary>"0" until set; an entity appended to a block without a layer takes the current one, as in AutoCAD.</summary>
+        public string Layer { get => layer ?? "0"; set => layer = value; }
         public string Linetype { get; set; } = "ByLayer";
 
         [NotSaved]
@@ -283,7 +286,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public virtual Extents3d GeometricExtents => throw new Exception(ErrorStatus.InvalidInput, "no extents");
     }
 
-    public class DBText : Entity
+    public partial class DBText : Entity
     {
         public Point3d Position { get; set; }
         public string TextString { get; set; } = "";
@@ -306,7 +309,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
                           new Point3d(Location.X + 0.8 * TextHeight * Math.Max(1, Contents.Length), Location.Y, Location.Z));
     }
 
-    public class BlockReference : Entity
+    public partial class BlockReference : Entity
     {
         public BlockReference() { }
 
@@ -368,6 +371,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public ObjectId AppendEntity(Entity entity)
         {
             AssertWriteEnabled();
+            if (entity.layer == null) entity.layer = ((SymbolTableRecord)db.Clayer.Object).Name;
             db.AddObject(entity, this);
             return entity.ObjectId;
         }
@@ -529,6 +533,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
                 ?? (ObjectContextCollection)AddObject(new ObjectContextCollection { Name = "ACDB_ANNOTATIONSCALES" }, null);
             if (Cannoscale == null) Cannoscale = (AnnotationScale)(scales.GetContext("1:1") ?? AddObject(new AnnotationScale { Name = "1:1" }, scales));
             AddDefaultLayers();
+            AddDefaultStyles();
+            AddDefaultLayouts();
         }
 
         /// <summary>Makes an object database-resident under its owner (null for a root object).</summary>

@@ -36,6 +36,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
                 w.WriteLine("CANNOSCALE=" + Hex(db.CannoscaleId));
                 w.WriteLine("CLAYER=" + Hex(db.Clayer));
                 w.WriteLine("PSTYLEMODE=" + (db.PlotStyleMode ? 1 : 0));
+                w.WriteLine("DIMSTYLE=" + Hex(db.Dimstyle));
+                if (db.thumbnail != null) w.WriteLine("THUMBNAIL=" + Convert.ToBase64String(db.thumbnail));
                 foreach (DBObject o in db.AllObjects())
                 {
                     w.WriteLine(o.handle.ToString("X") + " " + o.GetType().Name + " " + Hex(o.OwnerId));
@@ -110,6 +112,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
             if (header.TryGetValue("CANNOSCALE", out string scale)) db.CannoscaleId = (ObjectId)Parse(db, typeof(ObjectId), scale);
             if (header.TryGetValue("CLAYER", out string layer)) db.Clayer = (ObjectId)Parse(db, typeof(ObjectId), layer);
             db.PlotStyleMode = header.TryGetValue("PSTYLEMODE", out string mode) && mode == "1";
+            db.Dimstyle = header.TryGetValue("DIMSTYLE", out string dim) ? (ObjectId)Parse(db, typeof(ObjectId), dim) : ObjectId.Null;
+            db.thumbnail = header.TryGetValue("THUMBNAIL", out string png) ? Convert.FromBase64String(png) : null;
         }
 
         private static string Hex(ObjectId id) => id.Object?.handle.ToString("X") ?? "0";

@@ -56,7 +56,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
     }
 
     /// <summary>A dictionary of objects by name; it owns its entries.</summary>
-    public class DBDictionary : DBObject
+    public partial class DBDictionary : DBObject
     {
         internal List<KeyValuePair<string, ObjectId>> entries = new List<KeyValuePair<string, ObjectId>>();
 

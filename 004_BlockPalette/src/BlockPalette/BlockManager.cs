@@ -21,7 +21,7 @@ using ZalsaLor;
 
 namespace BlockPalette
 {
-    public class BlockDataProcesses
+    public partial class BlockDataProcesses
     {
 
         #region Class Properties
@@ -96,6 +96,10 @@ namespace BlockPalette
                     if (!System.IO.Path.GetFileName(File).ToLower().StartsWith(@"(dnl)"))
                     {
                         XmlNode fn = SourceXDoc.CreateNode(XmlNodeType.Element, "File", "");
+                        // The tree reads every non-Group element as a block named by this attribute.
+                        XmlNode FileName = SourceXDoc.CreateNode(XmlNodeType.Attribute, "name", "");
+                        FileName.Value = System.IO.Path.GetFileNameWithoutExtension(File);
+                        fn.Attributes.SetNamedItem(FileName);
                         XmlNode Path = SourceXDoc.CreateNode(XmlNodeType.Element, "Path", "");
                         Path.InnerText = File;
                         fn.AppendChild(Path);
@@ -231,8 +235,8 @@ namespace BlockPalette
 
             BlockTreeData.AppendChild(Block_Root);
 
-            // BlockTree.xml in the Blocks folder is overwritten on each save.
-            BlockTreeData.Save(System.IO.Path.Combine(BlockPath, "BlockTree.xml"));
+            // BlockTree.xml beside the add-in, where the palette reads it, is overwritten on each save.
+            BlockTreeData.Save(System.IO.Path.Combine(GARDANIABlockPalette.AppPath, "BlockTree.xml"));
         }
 
         /// <summary>

@@ -82,7 +82,7 @@ namespace BlockPalette
             gardaNiaSetupPlanUCSSPLANToolStripMenuItem.Tag = "_SPLAN\n";
 
             createStandardLayersCLAToolStripMenuItem.Tag = "_CLA\n";
-            applyStandardLayerSettingsToolStripMenuItem.Tag = "_TMRL\n";
+            applyStandardLayerSettingsToolStripMenuItem.Tag = "_FENDATOR\n";
 
             drawingStatusDSTAToolStripMenuItem.Tag = "_DSTA\n";
             // The item is hidden but still tagged and wired, so setting Visible is all it takes to
@@ -613,7 +613,7 @@ namespace BlockPalette
 
                 if (dr == DialogResult.Yes)
                 {
-                    treeViewBlocks.Nodes.Remove(currentNode);
+                    currentNode.Remove();
                 }
             }
             else
@@ -622,7 +622,7 @@ namespace BlockPalette
                                          "Are you sure?", "Alert!", MessageBoxButtons.YesNo);
                 if (dr == DialogResult.Yes)
                 {
-                    treeViewBlocks.Nodes.Remove(currentNode);
+                    currentNode.Remove();
                 }
             }
             // update treeview file

@@ -555,5 +555,14 @@ namespace ZalsaLor
         }
 
         #endregion
+
+        /// <summary>
+        /// The name of the standard text layer for a text height: MR_TXT_ and the height in tenths of a
+        /// millimetre, so 2.5 gives MR_TXT_025.
+        /// </summary>
+        public static string SetStandardTextLayer(double TextHeight)
+        {
+            return "MR_TXT_" + ((int)Math.Round(TextHeight * 10)).ToString("000");
+        }
     }
 }

@@ -1,0 +1,99 @@
+// Stand-in for AutoCAD's entity transforms (AutoCAD can't be had here): rotations about an axis and
+// TransformBy, which moves an entity's points through a matrix and turns its angles by the matrix's turn about
+// Z. Only the members the plug-in calls.
+using System;
+using System.Linq;
+using System.Reflection;
+using Autodesk.AutoCAD.Geometry;
+
+namespace Autodesk.AutoCAD.Geometry
+{
+    /// <summary>The origin and axes of a coordinate system.</summary>
+    public struct CoordinateSystem3d
+    {
+        public CoordinateSystem3d(Point3d origin, Vector3d xAxis, Vector3d yAxis, Vector3d zAxis)
+        {
+            Origin = origin; Xaxis = xAxis; Yaxis = yAxis; Zaxis = zAxis;
+        }
+
+        public Point3d Origin { get; }
+        public Vector3d Xaxis { get; }
+        public Vector3d Yaxis { get; }
+        public Vector3d Zaxis { get; }
+    }
+
+    public partial struct Matrix3d
+    {
+        /// <summary>The coordinate system this matrix maps the world one to.</summary>
+        public CoordinateSystem3d CoordinateSystem3d
+        {
+            get
+            {
+                double[] a = Values;
+                return new CoordinateSystem3d(new Point3d(a[3], a[7], a[11]), new Vector3d(a[0], a[4], a[8]), new Vector3d(a[1], a[5], a[9]), new Vector3d(a[2], a[6], a[10]));
+            }
+        }
+
+        /// <summary>A rotation by <paramref name="angle"/> radians about an axis through a point, counter-clockwise looking down the axis.</summary>
+        public static Matrix3d Rotation(double angle, Vector3d axis, Point3d center)
+        {
+            double len = Math.Sqrt(axis.X * axis.X + axis.Y * axis.Y + axis.Z * axis.Z);
+            double x = axis.X / len, y = axis.Y / len, z = axis.Z / len, c = Math.Cos(angle), s = Math.Sin(angle), t = 1 - c;
+            double[] r =
+            {
+                t * x * x + c, t * x * y - s * z, t * x * z + s * y, 0,
+                t * x * y + s * z, t * y * y + c, t * y * z - s * x, 0,
+                t * x * z - s * y, t * y * z + s * x, t * z * z + c, 0,
+                0, 0, 0, 1,
+            };
+            // Keep the centre where it is.
+            for (int i = 0; i < 3; i++)
+                r[i * 4 + 3] = new[] { center.X, center.Y, center.Z }[i] - (r[i * 4] * center.X + r[i * 4 + 1] * center.Y + r[i * 4 + 2] * center.Z);
+            return new Matrix3d(r);
+        }
+    }
+}
+
+namespace Autodesk.AutoCAD.DatabaseServices
+{
+    public partial class DBText
+    {
+        /// <summary>The text's angle from the X axis, in radians.</summary>
+        public double Rotation { get; set; }
+    }
+
+    public abstract partial class Entity
+    {
+        /// <summary>
+        /// Moves every point the entity keeps (position, centre, ends, vertices) through the matrix and turns
+        /// its angles (rotation, arc start and end) by the matrix's turn about Z. A reference's attributes go with it.
+        /// </summary>
+        public void TransformBy(Matrix3d transform)
+        {
+            AssertWriteEnabled();
+            Point3d o = new Point3d(0, 0, 0).TransformBy(transform), x = new Point3d(1, 0, 0).TransformBy(transform);
+            double turn = Math.Atan2(x.Y - o.Y, x.X - o.X);
+            foreach (PropertyInfo p in DrawingFile.SavedProperties(GetType()))
+            {
+                if (p.PropertyType == typeof(Point3d)) p.SetValue(this, ((Point3d)p.GetValue(this)).TransformBy(transform));
+                else if (new[] { "Rotation", "StartAngle", "EndAngle" }.Contains(p.Name)) p.SetValue(this, (double)p.GetValue(this) + turn);
+            }
+            if (this is Polyline pl)
+                for (int i = 0; i < pl.vertices.Count; i++)
+                {
+                    Point3d v = new Point3d(pl.vertices[i].X, pl.vertices[i].Y, 0).TransformBy(transform);
+                    pl.vertices[i] = new Point3d(v.X, v.Y, pl.vertices[i].Z);
+                }
+            foreach (ObjectId a in Owned.ToList())
+                if (a.Object is Entity attribute) attribute.TransformByOwner(transform);
+        }
+
+        private void TransformByOwner(Matrix3d transform)
+        {
+            bool write = writeEnabled;
+            writeEnabled = true;
+            TransformBy(transform);
+            writeEnabled = write;
+        }
+    }
+}
