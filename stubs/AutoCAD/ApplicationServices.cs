@@ -18,7 +18,7 @@ namespace Autodesk.AutoCAD.ApplicationServices.Core
         /// <summary>Release 21 (AutoCAD 2017), the one behind ProgId AutoCAD.Application.21.</summary>
         public static Version Version => new Version(21, 0, 0, 0);
 
-        /// <summary>The system variables the plug-in reads: CLAYER (current layer name), TEMPPREFIX, DWGPREFIX and DWGNAME (the drawing's folder, with a separator at its end, and file name) and CANNOSCALEVALUE.</summary>
+        /// <summary>The system variables the plug-in reads: CLAYER (current layer name), TEMPPREFIX, DWGPREFIX and DWGNAME (the drawing's folder, with a separator at its end, and file name), CANNOSCALEVALUE, and TILEMODE and CVPORT (1 and 2 on the Model layout, 0 and 1 on a paper-space one).</summary>
         public static object GetSystemVariable(string name)
         {
             Document doc = DocumentManager.MdiActiveDocument;
@@ -30,6 +30,8 @@ namespace Autodesk.AutoCAD.ApplicationServices.Core
                 case "DWGNAME": return System.IO.Path.GetFileName(doc.Name);
                 case "CANNOSCALEVALUE": return db.Cannoscale.Scale;
                 case "TEMPPREFIX": return System.IO.Path.GetTempPath();
+                case "TILEMODE": return (short)(LayoutManager.Current.CurrentLayout == "Model" ? 1 : 0);
+                case "CVPORT": return (short)(LayoutManager.Current.CurrentLayout == "Model" ? 2 : 1);
                 default: throw new Runtime.Exception(Runtime.ErrorStatus.InvalidInput, "system variable " + name);
             }
         }

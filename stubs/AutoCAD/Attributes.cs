@@ -5,24 +5,52 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using Autodesk.AutoCAD.Geometry;
 
 namespace Autodesk.AutoCAD.DatabaseServices
 {
+    /// <summary>An attribute of a block definition: its tag, prompt and default text.</summary>
+    public class AttributeDefinition : DBText
+    {
+        public string Tag { get; set; } = "";
+        public string Prompt { get; set; } = "";
+        public bool Constant { get; set; }
+    }
+
     /// <summary>The text of one attribute of a block reference, found by its tag.</summary>
     public class AttributeReference : DBText
     {
         public string Tag { get; set; } = "";
+
+        /// <summary>Takes the definition's tag, default text, height and layer, placed by the reference's transform.</summary>
+        public void SetAttributeFromBlock(AttributeDefinition attributeDefinition, Matrix3d blockTransform)
+        {
+            Tag = attributeDefinition.Tag;
+            TextString = attributeDefinition.TextString;
+            Height = attributeDefinition.Height;
+            Layer = attributeDefinition.Layer;
+            Position = attributeDefinition.Position.TransformBy(blockTransform);
+        }
     }
 
     /// <summary>The ids of a block reference's attribute references, in their order.</summary>
     public class AttributeCollection : IEnumerable<ObjectId>
     {
-        private readonly List<ObjectId> ids;
+        private readonly BlockReference owner;
 
-        internal AttributeCollection(List<ObjectId> ids) { this.ids = ids; }
+        internal AttributeCollection(BlockReference owner) { this.owner = owner; }
 
-        public int Count => ids.Count;
-        public IEnumerator<ObjectId> GetEnumerator() => ids.Where(i => !i.IsErased).ToList().GetEnumerator();
+        public int Count => owner.attributes.Count(i => !i.IsErased);
+
+        public ObjectId AppendAttribute(AttributeReference attributeReference)
+        {
+            owner.AssertWriteEnabled();
+            if (owner.db == null) throw new Runtime.Exception(Runtime.ErrorStatus.InvalidInput, "the reference is in no database");
+            owner.db.AddObject(attributeReference, owner);
+            return attributeReference.ObjectId;
+        }
+
+        public IEnumerator<ObjectId> GetEnumerator() => owner.attributes.Where(i => !i.IsErased).ToList().GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
@@ -61,7 +89,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
             attributes.Add(child.ObjectId);
         }
 
-        public AttributeCollection AttributeCollection => new AttributeCollection(attributes);
+        public AttributeCollection AttributeCollection => new AttributeCollection(this);
 
         public bool IsDynamicBlock => dynamicProperties.Count > 0;
 

@@ -16,6 +16,9 @@ namespace Autodesk.AutoCAD.ApplicationServices
     {
         /// <summary>The automation object of this AutoCAD.</summary>
         public static object AcadApplication => new Interop.AcadApplication();
+
+        /// <summary>The automation object's preferences.</summary>
+        public static object Preferences => new Interop.AcadPreferences();
     }
 }
 

@@ -26,7 +26,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
     [AttributeUsage(AttributeTargets.Property)]
     internal sealed class NotSavedAttribute : Attribute { }
 
-    public struct ObjectId : IEquatable<ObjectId>
+    public partial struct ObjectId : IEquatable<ObjectId>
     {
         private static readonly Dictionary<long, DBObject> live = new Dictionary<long, DBObject>();
         private static long nextId = 1;
@@ -268,7 +268,10 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public ObjectId BlockId => ownerId;
 
         public override AnnotativeStates Annotative { get; set; } = AnnotativeStates.False;
-        public string Layer { get; set; } = "0";
+        internal string layer;
+
+        /// <summary>"0" until set; an entity appended to a block without a layer takes the current one, as in AutoCAD.</summary>
+        public string Layer { get => layer ?? "0"; set => layer = value; }
         public string Linetype { get; set; } = "ByLayer";
 
         [NotSaved]
@@ -287,7 +290,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public virtual Extents3d GeometricExtents => throw new Exception(ErrorStatus.InvalidInput, "no extents");
     }
 
-    public class DBText : Entity
+    public partial class DBText : Entity
     {
         public Point3d Position { get; set; }
         public string TextString { get; set; } = "";
@@ -382,6 +385,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public ObjectId AppendEntity(Entity entity)
         {
             AssertWriteEnabled();
+            if (entity.layer == null) entity.layer = ((SymbolTableRecord)db.Clayer.Object).Name;
             db.AddObject(entity, this);
             return entity.ObjectId;
         }
@@ -545,6 +549,8 @@ namespace Autodesk.AutoCAD.DatabaseServices
             if (Cannoscale == null) Cannoscale = (AnnotationScale)(scales.GetContext("1:1") ?? AddObject(new AnnotationScale { Name = "1:1" }, scales));
             AddDefaultLayers();
             AddDefaultMLeaderStyle();
+            AddDefaultStyles();
+            AddDefaultLayouts();
         }
 
         /// <summary>Makes an object database-resident under its owner (null for a root object).</summary>

@@ -48,20 +48,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         }
     }
 
-    public struct DBDictionaryEntry
-    {
-        internal DBDictionaryEntry(string key, ObjectId value) { Key = key; Value = value; }
-        public string Key { get; }
-        public ObjectId Value { get; }
-    }
-
-    public partial class DBDictionary : IEnumerable<DBDictionaryEntry>
-    {
-        public IEnumerator<DBDictionaryEntry> GetEnumerator() =>
-            entries.Where(e => !e.Value.IsErased).Select(e => new DBDictionaryEntry(e.Key, e.Value)).ToList().GetEnumerator();
-        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
-    }
-
     public partial class Database
     {
         private ObjectId mleaderStyle;

@@ -75,7 +75,7 @@ namespace Autodesk.AutoCAD.EditorInput
 
 namespace Autodesk.AutoCAD.Internal
 {
-    public static class Utils
+    public static partial class Utils
     {
         /// <summary>Gives the drawing view the focus: the stand-in's command line always has it, so there is nothing to move.</summary>
         public static void SetFocusToDwgView() { }

@@ -25,6 +25,8 @@ namespace AcadStandIn
             Write(Registry.CurrentUser, @"Software\Autodesk\AutoCAD", "CurVer", Release);
             Write(Registry.CurrentUser, @"Software\Autodesk\AutoCAD\" + Release, "CurVer", Product);
             Write(Registry.LocalMachine, InstallKey, "AcadLocation", acadLocation);
+            // Windows' product name; RegisteredOrganization is left unset, as on a machine with none.
+            Write(Registry.LocalMachine, @"SOFTWARE\Microsoft\Windows NT\CurrentVersion", "ProductName", "Windows 10 Pro");
             using (RegistryKey profiles = Registry.CurrentUser.CreateSubKey(ProductKey + @"\Profiles"))
                 if (profiles.GetSubKeyNames().Length == 0)
                 {
