@@ -21,6 +21,7 @@ namespace GARDANIA.Tests
         private readonly BlockingCollection<string> input = new BlockingCollection<string>();
         private readonly StringWriter text = new StringWriter();
         private readonly Thread thread;
+        private readonly Host host;
 
         /// <summary>Starts on a copy of a drawing from tests/data (or a new drawing) in a folder of its own.</summary>
         public StandIn(string drawing = null)
@@ -31,9 +32,10 @@ namespace GARDANIA.Tests
             if (drawing != null) File.Copy(Path.Combine(Root, "tests", "data", drawing), Drawing);
             TextWriter output = TextWriter.Synchronized(text);
             string[] args = drawing == null ? new[] { "/ld", Path.Combine(PluginFolder, "GARDANIA.dll") } : new[] { Drawing, "/ld", Path.Combine(PluginFolder, "GARDANIA.dll") };
+            host = new Host(input, output);
             thread = new Thread(() =>
             {
-                try { new Host(input, output).Run(args); }
+                try { host.Run(args); }
                 catch (Exception ex) { output.Write("\nStand-in stopped: " + ex); }
             });
             thread.SetApartmentState(ApartmentState.STA);
@@ -50,12 +52,9 @@ namespace GARDANIA.Tests
         /// <summary>Types lines and waits until the stand-in has read them all and is back at "Command:".</summary>
         public void Run(params string[] lines)
         {
+            int read = host.LinesRead + input.Count + lines.Length;
             Type(lines);
-            for (int i = 0; i < 2; i++)
-            {
-                Thread.Sleep(100);
-                WaitFor(() => input.Count == 0 && Output.EndsWith("\nCommand: "));
-            }
+            WaitFor(() => host.LinesRead >= read && host.Idle);
         }
 
         /// <summary>Saves the drawing into the test's folder and returns the file's text.</summary>
