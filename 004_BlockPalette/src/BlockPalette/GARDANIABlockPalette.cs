@@ -10,7 +10,7 @@ namespace BlockPalette
 {
     public partial class GARDANIABlockPalette
     {
-        internal static string AppPath;
+        internal static string AppPath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
         internal static string SettingsFile;
 
         [CommandMethod("TMRBP", CommandFlags.Session)]

@@ -718,5 +718,13 @@ namespace ZalsaLor
         }
 
         #endregion
+
+        /// <summary>
+        /// Creates a layer of the given colour with the Continuous linetype; an existing layer is left as it is.
+        /// </summary>
+        public static void CreateALayer(string LayerName, short ColorNum)
+        {
+            CreateLayer(LayerName, ColorNum, "Continuous", 0);
+        }
     }
 }

@@ -124,7 +124,8 @@ namespace GARDANIA.ExcelTools
                 // is left running.
                 ExcelWorkBook.Close(false);
                 ExcelApp.Quit();
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(ExcelApp);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(ExcelApp))
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(ExcelApp);
                 ExcelApp = null;
                 ExcelWorkBook = null;
             }
@@ -198,11 +199,11 @@ namespace GARDANIA.ExcelTools
             GetLastColumnWithValue();
             int i = 1;
             // The loop ends only when a cell in the heading row matches ColumnName after trimming.
-            // The match is exact and case sensitive.
+            // The match is exact and case sensitive, on the displayed text the headings are read from.
             while (Heading_Index == -1)
             {
                 dynamic cellA = Heading_row.Cells[i];
-                if (cellA.Value.Trim() == ColumnName)
+                if (((string)cellA.Text).Trim() == ColumnName)
                 {
                     Heading_Index = i;
                 }
@@ -215,7 +216,7 @@ namespace GARDANIA.ExcelTools
         {
             WaitForExcelOpen WaitDlg = new WaitForExcelOpen();
             WaitDlg.Show();
-            ExcelApp = (Excel.Application)Activator.CreateInstance(System.Runtime.InteropServices.Marshal.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+            ExcelApp = (Excel.Application)Microsoft.VisualBasic.Interaction.CreateObject("Excel.Application");
             ExcelWorkBook = ExcelApp.Workbooks.Open(
                 CurrentWorkbook, Type.Missing, Type.Missing, Type.Missing,
                  Type.Missing, Type.Missing, Type.Missing, Type.Missing,
@@ -232,6 +233,7 @@ namespace GARDANIA.ExcelTools
             Excel.Worksheet Sheet = GetSheetByName(CurrentWorksheet);
             dynamic row = Sheet.Rows[HeadingRow];
             List<string> Headings = new List<string>();
+            FirstHeadingColumn = -1;
             int maxCol = GetLastColumnWithValue();
             for (int i = 1; i <= maxCol; i++)
             {
@@ -242,9 +244,7 @@ namespace GARDANIA.ExcelTools
                 string heading = cellA.Text;
                 if (!string.IsNullOrEmpty(heading.Trim()))
                 {
-                    // Only the first non-blank heading sets FirstHeadingColumn. Because the field
-                    // is never reset here, a later call on another row or sheet keeps the earlier
-                    // column.
+                    // Only the first non-blank heading of this row sets FirstHeadingColumn.
                     if (FirstHeadingColumn == -1)
                     {
                         FirstHeadingColumn = i;
