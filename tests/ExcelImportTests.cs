@@ -100,6 +100,7 @@ namespace GARDANIA.Tests
             Form form = Screen(acad);
             PropertyGrid grid = StandIn.Controls<PropertyGrid>(form).Single();
             Set(grid, "Current Workbook", Workbook);
+            WaitForExcel(acad);
             Set(grid, "Worksheet", "Boreholes");
             Set(grid, "Heading Row", "2");
             return form;
@@ -109,8 +110,13 @@ namespace GARDANIA.Tests
         {
             Form form = null;
             acad.WaitFor(() => (form = StandIn.OpenForms().FirstOrDefault(f => f.Text == "Import Excel as Blocks" && f.Visible)) != null);
+            WaitForExcel(acad);
             return form;
         }
+
+        /// <summary>Waits until the screen shown while Excel opens the workbook has closed itself.</summary>
+        private static void WaitForExcel(StandIn acad) =>
+            acad.WaitFor(() => !StandIn.OpenForms().Any(f => f.GetType().Name == "WaitForExcelOpen"));
 
         /// <summary>Types a value in the grid's row of that label and presses Enter.</summary>
         private static void Set(PropertyGrid grid, string label, string text)
