@@ -10,7 +10,8 @@ using AcadStandIn;
 namespace GARDANIA.Tests
 {
     /// <summary>
-    /// Runs the AutoCAD stand-in with the plug-in loaded from the customisation root, on a thread of its own,
+    /// Runs the AutoCAD stand-in with the plug-in loaded from the customisation root, on the tests' one screen thread
+    /// (Mono's Windows Forms keep state per process that several screen threads upset),
     /// and types lines at its command line as a user would. Screens it opens are reached through their controls.
     /// </summary>
     public sealed class StandIn : IDisposable
@@ -20,7 +21,9 @@ namespace GARDANIA.Tests
 
         private readonly BlockingCollection<string> input = new BlockingCollection<string>();
         private readonly StringWriter text = new StringWriter();
-        private readonly Thread thread;
+        private static readonly BlockingCollection<Action> screenWork = new BlockingCollection<Action>();
+        private static readonly Thread screenThread = StartScreenThread();
+        private readonly ManualResetEventSlim ended = new ManualResetEventSlim();
         private readonly Host host;
 
         /// <summary>Starts on a copy of a drawing from tests/data (or a new drawing) in a folder of its own.</summary>
@@ -33,13 +36,12 @@ namespace GARDANIA.Tests
             TextWriter output = TextWriter.Synchronized(text);
             string[] args = drawing == null ? new[] { "/ld", Path.Combine(PluginFolder, "GARDANIA.dll") } : new[] { Drawing, "/ld", Path.Combine(PluginFolder, "GARDANIA.dll") };
             host = new Host(input, output);
-            thread = new Thread(() =>
+            screenWork.Add(() =>
             {
                 try { host.Run(args); }
                 catch (Exception ex) { output.Write("\nStand-in stopped: " + ex); }
+                finally { ended.Set(); }
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
         }
 
         public string Folder { get; }
@@ -83,7 +85,7 @@ namespace GARDANIA.Tests
             DateTime end = DateTime.Now.AddSeconds(seconds);
             while (!condition())
             {
-                if (DateTime.Now > end || !thread.IsAlive) throw new TimeoutException("Stand-in output:\n" + Output);
+                if (DateTime.Now > end || ended.IsSet) throw new TimeoutException("Stand-in output:\n" + Output);
                 Thread.Sleep(50);
             }
         }
@@ -92,6 +94,8 @@ namespace GARDANIA.Tests
         {
             T form = null;
             WaitFor(() => (form = OpenForms().OfType<T>().FirstOrDefault(f => f.Visible)) != null);
+            // A user acts once the screen stands whole: each control it shows has its window.
+            WaitFor(() => form.IsHandleCreated && On(form, () => Controls<Control>(form).All(c => !c.Visible || c.IsHandleCreated)));
             return form;
         }
 
@@ -103,13 +107,25 @@ namespace GARDANIA.Tests
         }
 
         /// <summary>Runs an action on the screens' thread and waits for it.</summary>
-        public static T On<T>(Control control, Func<T> action) => (T)control.Invoke(action);
+        public static T On<T>(Control control, Func<T> action) => (T)Marshalled(control).Invoke(action);
 
-        public static void On(Control control, Action action) { control.Invoke(action); }
+        public static void On(Control control, Action action) { Marshalled(control).Invoke(action); }
 
         /// <summary>Clicks a button without waiting: the click may prompt at the command line.</summary>
         public static void Click(Control control, string text) =>
-            control.BeginInvoke((Action)(() => Controls<Button>(control).First(b => b.Text == text).PerformClick()));
+            Marshalled(control).BeginInvoke((Action)(() => Controls<Button>(control).First(b => b.Text == text).PerformClick()));
+
+        /// <summary>
+        /// A control to invoke through on the control's own thread. Mono can say no invoke is needed for a screen (as
+        /// a modal one) and then runs the action on the calling thread, at the same time as the screens' thread: one
+        /// of the screen's controls that knows its thread is used then.
+        /// </summary>
+        private static Control Marshalled(Control control)
+        {
+            DateTime end = DateTime.Now.AddSeconds(30);
+            while (!control.IsHandleCreated && DateTime.Now < end) Thread.Sleep(20);
+            return control.InvokeRequired ? control : Controls<Control>(control).FirstOrDefault(c => c.InvokeRequired) ?? control;
+        }
 
         public static IEnumerable<T> Controls<T>(Control root) where T : Control
         {
@@ -131,7 +147,19 @@ namespace GARDANIA.Tests
         {
             input.Add("QUIT");
             input.CompleteAdding();
-            thread.Join(TimeSpan.FromSeconds(30));
+            ended.Wait(TimeSpan.FromSeconds(30));
+            // Finalizers of the closed screens' drawing objects run now, not while the next test draws:
+            // Mono's libgdiplus does not take them at the same time.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+
+        private static Thread StartScreenThread()
+        {
+            Thread thread = new Thread(() => { foreach (Action run in screenWork.GetConsumingEnumerable()) run(); }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            return thread;
         }
 
         private static string FindRoot()
