@@ -107,6 +107,7 @@ namespace GARDANIA.Tests
                 // Annotative objects carrying the scale, not those without it.
                 Assert.Equal(new[] { "DText" }, Find("1:50"));
                 Assert.Equal(new[] { "MText" }, Find("1:500"));
+                Assert.Equal(new[] { "MText", "Multi-Leader" }, Find("1:200"));
                 // A plain block counts when a block nested one level in it carries the scale.
                 Assert.Equal(new[] { "Block (Tag)" }, Find("1:100mm"));
 
@@ -128,10 +129,11 @@ namespace GARDANIA.Tests
             using (StandIn acad = new StandIn("Annotative.dwg"))
             {
                 acad.Run("AIOBJECTSCALEREMOVEOTHERS", "all", "");
-                Assert.Contains("4 scales removed from 2 objects.", acad.Output);
+                Assert.Contains("5 scales removed from 3 objects.", acad.Output);
                 string saved = acad.Saved();
                 Assert.Equal("5", StandIn.Objects(saved, "DBText")["10"]["Contexts"]);
                 Assert.Equal("5", StandIn.Objects(saved, "MText")["11"]["Contexts"]);
+                Assert.Equal("5", StandIn.Objects(saved, "MLeader")["14"]["Contexts"]);
                 Assert.Equal("F,1A,1B", StandIn.Objects(saved, "BlockReference")["20"]["Contexts"]);
             }
         }

@@ -13,21 +13,28 @@ namespace GARDANIA.Tests
     /// <summary>Part 001: MRLITE, and the lighting rules it rests on.</summary>
     public class LightingContoursTests
     {
+        /// <summary>The settings screen shown after the one given, filled in for Luminaires.dwg.</summary>
+        private static Form Settings(StandIn acad, Form shown = null)
+        {
+            Form form = null;
+            acad.WaitFor(() => (form = StandIn.OpenForms().FirstOrDefault(f => f.GetType().Name == "frmMRLiteSettings" && f.Visible && f != shown)) != null);
+            T Control<T>(string name) where T : Control => StandIn.Controls<T>(form).Single(c => c.Name == name);
+            StandIn.On(form, () =>
+            {
+                Control<TextBox>("txtLumLayer").Text = "MRL_LUMINAIRES";
+                Control<TextBox>("txtContourLevels").Text = "5,10!,20";
+                Control<NumericUpDown>("nudGridSpacing").Value = 2;
+            });
+            return form;
+        }
+
         [Fact]
         public void MrliteDrawsTheScheduleAndContoursAtTheirLuxLevels()
         {
             using (StandIn acad = new StandIn("Luminaires.dwg"))
             {
                 acad.Run("MRLITE");
-                Form form = null;
-                acad.WaitFor(() => (form = StandIn.OpenForms().FirstOrDefault(f => f.GetType().Name == "frmMRLiteSettings" && f.Visible)) != null);
-                T Control<T>(string name) where T : Control => StandIn.Controls<T>(form).Single(c => c.Name == name);
-                StandIn.On(form, () =>
-                {
-                    Control<TextBox>("txtLumLayer").Text = "MRL_LUMINAIRES";
-                    Control<TextBox>("txtContourLevels").Text = "5,10!,20";
-                    Control<NumericUpDown>("nudGridSpacing").Value = 2;
-                });
+                Form form = Settings(acad);
 
                 // Run selects the luminaires (the filter keeps the blocks on the layer), then asks for the schedule point.
                 StandIn.Click(form, "Run");
@@ -69,6 +76,32 @@ namespace GARDANIA.Tests
                 Assert.Equal("2", rows[2][0]);
                 // Station 3's dynamic Block Rotation (0.1) and Symbol Rotation (6.2, taken as 6.2 - 2 pi) turn it further.
                 Assert.Equal(new[] { "3", "70.000", "5.000", "8", "1.5", "179.037", "0", "70.025", "3.500", "4232085", "0.8", "9600" }, rows[3]);
+            }
+        }
+
+        /// <summary>An empty selection re-opens the settings; a Run from there keeps its schedule and contours.</summary>
+        [Fact]
+        public void ARunFromTheSettingsAnEmptySelectionReopensKeepsWhatItDraws()
+        {
+            using (StandIn acad = new StandIn("Luminaires.dwg"))
+            {
+                acad.Run("MRLITE");
+                Form first = Settings(acad);
+                StandIn.Click(first, "Run");
+                acad.WaitFor(() => acad.Output.EndsWith("Select luminaires to be processed."));
+                acad.Type("");
+                Form again = Settings(acad, first);
+                StandIn.Click(again, "Run");
+                acad.WaitFor(() => StandIn.Count(acad.Output, "Select luminaires to be processed.") == 2);
+                acad.Type("all", "", "-40,60");
+                acad.WaitFor(() => acad.Output.Contains("-40,60"));
+                // Closed once the Run has drawn: the command then ends, and the queued layer commands run.
+                StandIn.On(again, () => again.Close());
+                acad.WaitFor(() => acad.Output.Contains("layuniso: not performed"));
+
+                string saved = acad.Saved();
+                Assert.Equal(4 * 12, StandIn.Objects(saved, "DBText").Count);
+                Assert.Contains(StandIn.Objects(saved, "Line").Values, l => l.ContainsKey("Layer") && l["Layer"] == "MRLite Contours");
             }
         }
 

@@ -111,7 +111,7 @@ namespace GARDANIA.Tests
                 var curves = new[]
                 {
                     (Name: "line", Marks: Marks(0x10, null, 30), Left: "0.1..0.2 full", Right: "-0.2..-0.1 full"),
-                    (Name: "arc", Marks: Marks(0x15, new double[] { 100, 0 }, 10 * Math.PI), Left: "-0.25..-0.1 full", Right: "0.1..0.2 full"),
+                    (Name: "arc", Marks: Marks(0x15, new double[] { 100, 0 }, 10 * Math.PI), Left: "-0.25..-0.15 full", Right: "0.1..0.2 full"),
                     (Name: "circle", Marks: Marks(0x1A, new double[] { 100, 100 }, 40 * Math.PI), Left: "-0.2..-0.1 full", Right: "0.1..0.2 full"),
                     (Name: "polyline", Marks: Marks(0x1F, null, 20), Left: "-0.2..-0.1 full", Right: "0.1..0.2 full"),
                 };
@@ -123,6 +123,8 @@ namespace GARDANIA.Tests
                     Assert.True(curve.Marks[3].Contains(curve.Right) && !curve.Marks[3].Contains(curve.Left), curve.Name + " R: " + curve.Marks[3]);
                     Assert.True("-0.2..-0.1 full, 0.1..0.2 full" == curve.Marks[4], curve.Name + " D: " + curve.Marks[4]);
                 }
+                // The arc's L band leaves its first dash, from 0 to 3 along the arc, in place.
+                Assert.Contains(Drawn(acad.Output, "17"), p => Math.Abs(p.Points[0][1]) < 1e-6 && Math.Abs(Math.Atan2(p.Points[2][1], p.Points[2][0] - 220) - 3.0 / 20) < 1e-6);
             }
         }
     }

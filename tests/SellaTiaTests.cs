@@ -75,8 +75,11 @@ namespace GARDANIA.Tests
             Assert.Equal(File.ReadAllText(Path.Combine(Out, "AutoCAD", "Support", "acad2017doc.lsp")) + Environment.NewLine + File.ReadAllText(Path.Combine(Lisp, "GARDANIAAcDocContent.txt")),
                 File.ReadAllText(Path.Combine(Lisp, "acaddoc.lsp")));
             string netload = File.ReadAllText(Path.Combine(Lisp, "LoaddotNet.lsp"));
-            Assert.Equal(7, StandIn.Count(netload, "(command \"netload\" \"" + (Path.Combine(Out, @"LISP_DotNet\DotNet") + @"\").Replace(@"\", @"\\")));
-            Assert.Contains(@"\\BlockTree\\BlockPalette.dll", netload);
+            // The one dll the build makes is netloaded, once.
+            string plugin = Path.Combine(Out, @"LISP_DotNet\DotNet") + @"\GARDANIA\GARDANIA.dll";
+            Assert.Equal(1, StandIn.Count(netload, "(command \"netload\""));
+            Assert.Contains("(command \"netload\" \"" + plugin.Replace(@"\", @"\\") + "\")", netload);
+            Assert.True(File.Exists(plugin.Replace('\\', '/')), plugin);
             string[] link = File.ReadAllLines(Path.Combine(folder, Shortcut));
             Assert.Contains("Path=\"" + Path.Combine(Out, "AutoCAD") + "\\acad.exe\"", link);
             Assert.Contains("Arguments= /product ACAD /language \"en-US\" /p \"GARDANIA_ACAD\"", link);
@@ -114,6 +117,20 @@ namespace GARDANIA.Tests
             expected["SupportPath"] = (expected["SupportPath"] + ";" + Path.Combine(Out, @"LISP_DotNet\LISP")).ToLower();
             Assert.Equal(expected.OrderBy(v => v.Key), Values(Path.Combine(Profiles(folder), "gardania_acad", "general")).OrderBy(v => v.Key));
             AssertLispFilesAndShortcut(folder);
+        }
+
+        /// <summary>With no AutoCAD to reach, the silent setup ends by itself, without a message, and writes nothing.</summary>
+        [Fact]
+        public void SilentSetupEndsWithoutAMessageWhenNoAutoCADAnswers()
+        {
+            string folder = NewRun();
+            using (Process setup = Start("SellaTia.exe", "silent", folder, true))
+            {
+                bool ended = setup.WaitForExit(30000);
+                if (!ended) setup.Kill();
+                Assert.True(ended, "The silent setup waited on a message.");
+            }
+            Assert.False(File.Exists(Path.Combine(Lisp, "LoaddotNet.lsp")));
         }
 
         /// <summary>Run again, the setup replaces the existing GARDANIA profile by the .arg's.</summary>

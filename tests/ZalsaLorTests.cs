@@ -99,6 +99,39 @@ namespace GARDANIA.Tests
             }
         }
 
+        /// <summary>Create Many labels point after point until a pick is cancelled, also after a cancelled Create.</summary>
+        [Fact]
+        public void InfoAtPointCreateManyRunsAfterACancelledCreate()
+        {
+            using (StandIn acad = new StandIn())
+            {
+                acad.Run();
+                string key = GardaniaRegistryKey();
+                Registry.CurrentUser.DeleteSubKeyTree(key.Substring(key.IndexOf('\\') + 1) + "\\Info_At_Point", false);
+                acad.Run("IAP");
+                Form form = acad.WaitForForm<Form>();
+                StandIn.Click(form, "Create");
+                acad.WaitFor(() => acad.Output.EndsWith("Select a location to report."));
+                acad.Type("*cancel*");
+                acad.WaitFor(() => StandIn.On(form, () => form.Visible));
+                StandIn.Click(form, "Create Many");
+                foreach (string point in new[] { "10,20", "30,40" })
+                {
+                    acad.WaitFor(() => acad.Output.EndsWith("Select a location to report."));
+                    acad.Type(point);
+                    acad.WaitFor(() => acad.Output.EndsWith("Select a location for the label"));
+                    acad.Type(point);
+                }
+                acad.WaitFor(() => acad.Output.EndsWith("Select a location to report."));
+                acad.Type("*cancel*");
+                acad.WaitFor(() => StandIn.On(form, () => form.Visible));
+                StandIn.Click(form, "Close");
+                acad.WaitFor(() => StandIn.OpenForms().Count == 0);
+
+                Assert.Equal(new[] { "E 10.000 N 20.000", "E 30.000 N 40.000" }, InModelSpace(acad.Saved(), "DBText").Select(t => t["TextString"]).OrderBy(t => t));
+            }
+        }
+
         [Fact]
         public void MergeLayersMovesSurveyLayersToTheirGroupsAndTheUndoFileMovesThemBack()
         {

@@ -55,6 +55,8 @@ namespace ACAD_Light
                         Autodesk.AutoCAD.ApplicationServices.Application.ShowModalDialog(new frmMRLiteSettings());
                     }
                 }
+                // Committed, so that what a Run from the re-opened settings drew inside it stays.
+                Trans.Commit();
                 return Selection;
             }
         }

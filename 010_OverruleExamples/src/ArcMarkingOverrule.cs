@@ -54,11 +54,6 @@ namespace Overrule_Examples
                     thickness = Convert.ToDouble(markingSpecs.ElementAt(2)) / 1000;
                 }
                 double margin = 0.0;
-                // These are the start, middle and end of the first dash. Three points are needed
-                // because each piece is drawn as a three-point CircularArc.
-                p1 = ac.GetPointAtDist(margin);
-                p2 = ac.GetPointAtDist(margin + (dash_length / 2));
-                p3 = ac.GetPointAtDist(margin + dash_length);
                 Point3d origin = ac.Center;
                 double arc_length = ac.Length;
                 #region Dynamic Dash
@@ -187,6 +182,11 @@ namespace Overrule_Examples
                     }
                 }
                 #endregion
+                // These are the start, middle and end of the first dash. Three points are needed
+                // because each piece is drawn as a three-point CircularArc.
+                p1 = ac.GetPointAtDist(margin);
+                p2 = ac.GetPointAtDist(margin + (dash_length / 2));
+                p3 = ac.GetPointAtDist(margin + dash_length);
 
 
                 #region Large Distingushed Marking

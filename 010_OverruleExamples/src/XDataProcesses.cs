@@ -10,7 +10,7 @@ namespace Overrule_Examples
     /// "length x gap x width[side]" in thousandths, e.g. "3000x9000x100L" (see LineMarkingOverrule).
     /// AttachXData copies that name, as xdata of the application LMSPECS, onto every line, polyline,
     /// arc and circle in model space whose linetype (its own, or its layer's when ByLayer) is such a
-    /// name; LMXData reads it back while the entity is drawn.
+    /// name, and takes it off one whose linetype no longer is; LMXData reads it back while the entity is drawn.
     /// </summary>
     public class XDataProcesses
     {
@@ -59,6 +59,12 @@ namespace Overrule_Examples
                         ent.UpgradeOpen();
                         ent.XData = new ResultBuffer(new TypedValue((int)DxfCode.ExtendedDataRegAppName, AppName),
                                                      new TypedValue((int)DxfCode.ExtendedDataAsciiString, linetype));
+                    }
+                    else if (!SpecPattern.IsMatch(linetype) && LMXData(ent) != "")
+                    {
+                        // The application name alone removes its xdata: the marking was taken off.
+                        ent.UpgradeOpen();
+                        ent.XData = new ResultBuffer(new TypedValue((int)DxfCode.ExtendedDataRegAppName, AppName));
                     }
                 }
 

@@ -50,7 +50,9 @@ namespace SellaTia
 
         private void Form1_Load(object sender, EventArgs e)
         {
-            // No AutoCAD answered, or its profile could not be reset: the user has been told.
+            // No AutoCAD answered, or its profile could not be reset: the user is told.
+            if (acadSetup.CloseForm)
+                MessageBox.Show(string.Format("AutoCAD 2013 to 2017 could not be reached.{0}{0}Start AutoCAD, then run the configuration again.", Environment.NewLine));
             if (acadSetup.CloseForm || !acadSetup.SetVariablesGetProfileData(richTextBoxMessages))
             {
                 BeginInvoke(new Action(Close));

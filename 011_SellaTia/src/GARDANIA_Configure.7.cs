@@ -49,29 +49,28 @@ namespace SellaTia {
                 StreamWriter foo = new StreamWriter(acadpath);
 
                 // The template uses {0} for the DotNet directory and {1} for Environment.NewLine.
-                // Each library gets a comment line and then a netload line, followed by a blank
-                // line. There is no newline between the annotation scale entry and the XRef entry,
-                // so in the output those two share a line.
-                sb.AppendFormat(";; Main customisation tools.  Could do with some separation.  Will happen over time.{1};; Commands include 'ET' (Enter Text), 'MLA' (Merge Layers), 'RAPL' (Read MX APL File), 'GTN' (Geotechnical Notes),{1};; 'CLS' (Layer Compliance Checker), 'SAS' (Select A Sign){1}(command \"netload\" \"{0}\\ZalsaLor_General_Tools\\ZalsaLor.dll\"){1}{1}" +
+                // Each library keeps its comment line; all of them are built into one GARDANIA.dll,
+                // which is netloaded once, after the first comment.
+                sb.AppendFormat(";; Main customisation tools.  Could do with some separation.  Will happen over time.{1};; Commands include 'ET' (Enter Text), 'MLA' (Merge Layers), 'RAPL' (Read MX APL File), 'GTN' (Geotechnical Notes),{1};; 'CLS' (Layer Compliance Checker), 'SAS' (Select A Sign){1}(command \"netload\" \"{0}\\GARDANIA\\GARDANIA.dll\"){1}{1}" +
                     // Load the TMRBP (GARDANIA Block Palette) Command
-                    ";; Block Palette.  Currently launched using 'TMRBP' command.{1}(command \"netload\" \"{0}\\BlockTree\\BlockPalette.dll\"){1}{1}" +
+                    ";; Block Palette.  Currently launched using 'TMRBP' command.{1}{1}" +
 
                     // Pavement marking overrules
-                    ";; Pavement marking overrules that enable pavement marking line types to draw correctly despite zoom level.{1};; Commands are : 'ORON' (OverRules ON) and 'OROF' (OverRules OFf){1}(command \"netload\" \"{0}\\PavementMarkingOverrules\\Overrule_Examples.dll\"){1}{1}" +
+                    ";; Pavement marking overrules that enable pavement marking line types to draw correctly despite zoom level.{1};; Commands are : 'ORON' (OverRules ON) and 'OROF' (OverRules OFf){1}{1}" +
 
 
                     // Checking Layers Standards
-                    ";; Check that standard layers have the settings they're supposed to.{1}(command \"netload\" \"{0}\\CheckLayerStandards\\ACADCheckStandardLayers.dll\"){1}{1}" +
+                    ";; Check that standard layers have the settings they're supposed to.{1}{1}" +
 
 
                     // Find the centroid of a polyline
-                    ";; Find the centroid of a polyline{1}(command \"netload\" \"{0}\\CentroidCalc\\GARDANIA_Centroid.dll\"){1}{1}" +
+                    ";; Find the centroid of a polyline{1}{1}" +
 
                     // Load the AutoCAD Annotation scale list
-                    ";; GARDANIA Annotation Scale tools{1}(command \"netload\" \"{0}\\GARDANIAScales\\AutoCAD_AnnotationScalesList.dll\")" +
+                    ";; GARDANIA Annotation Scale tools{1}" +
 
                     // Xref draw order tool
-                    ";; XRef Draw Order{1}(command \"netload\" \"{0}\\ZalsaLor_General_Tools\\XRefDrawOrder.dll\"){1}{1}", dotnetpath, Environment.NewLine);
+                    ";; XRef Draw Order{1}{1}", dotnetpath, Environment.NewLine);
                 
 
                 // Every backslash in the script text is doubled because AutoLISP strings treat a

@@ -14,7 +14,7 @@ namespace SellaTia
     {
         /// <summary>
         /// Connects to AutoCAD through its automation object, trying the newest release first. When
-        /// none answers the user is told and CloseForm is set, as setup cannot go on.
+        /// none answers CloseForm is set, as setup cannot go on; the screen tells the user.
         /// </summary>
         private void GetRunningAcad()
         {
@@ -30,7 +30,6 @@ namespace SellaTia
                     ExceptionToDebug_General(ex);
                 }
             }
-            MessageBox.Show(string.Format("AutoCAD 2013 to 2017 could not be reached.{0}{0}Start AutoCAD, then run the configuration again.", Environment.NewLine));
             CloseForm = true;
         }
 

@@ -94,7 +94,9 @@ namespace Autodesk.AutoCAD.DatabaseServices
         internal override double DistAt(Point3d p)
         {
             double a = (Math.Atan2(p.Y - Center.Y, p.X - Center.X) - StartAngle) % (2 * Math.PI);
-            return (a < 0 ? a + 2 * Math.PI : a) * Radius;
+            if (a < 0) a += 2 * Math.PI;
+            // A point a hair before the start angle is the start point itself, not a full turn on.
+            return (a > 2 * Math.PI - 1e-9 ? 0 : a) * Radius;
         }
 
         internal override void Draw(WorldDraw wd) { wd.Geometry.CircularArc(StartPoint, PointAt(CurveLength / 2), EndPoint, ArcType.ArcSimple); }

@@ -56,7 +56,7 @@ namespace Autodesk.AutoCAD.Runtime
         private static readonly Dictionary<string, string> dxfNames = new Dictionary<string, string>
         {
             { "DBText", "TEXT" }, { "BlockReference", "INSERT" }, { "BlockTableRecord", "BLOCK_RECORD" },
-            { "AnnotationScale", "SCALE" },
+            { "AnnotationScale", "SCALE" }, { "MLeader", "MULTILEADER" },
         };
 
         private RXClass(Type type)

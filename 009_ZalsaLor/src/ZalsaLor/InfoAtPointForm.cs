@@ -345,15 +345,14 @@ namespace ZalsaLor
             if (IsLayerHandled())
             {
                 this.Hide();
+                // Cleared first, so that a pick cancelled before (in Create too) does not skip the loop.
+                PointSelectAborted = false;
                 // Each pass labels one point; the loop ends only when a point or label pick is
                 // cancelled.
                 while (!PointSelectAborted)
                 {
                     CreateInfo();
                 }
-
-                // Cleared so that the next Create Many click starts a fresh loop.
-                PointSelectAborted = false;
 
                 this.Show();
             }
