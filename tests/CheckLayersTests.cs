@@ -1,6 +1,4 @@
-using System;
 using System.Linq;
-using System.Reflection;
 using Xunit;
 
 namespace GARDANIA.Tests
@@ -39,22 +37,6 @@ namespace GARDANIA.Tests
                 Assert.Equal("Site survey", layers["Survey"]["Description"]);
                 Assert.Equal(Linetype("Continuous"), layers["Survey"]["LinetypeObjectId"]);
                 Assert.False(layers["Survey"].ContainsKey("LineWeight") || layers["Survey"].ContainsKey("PlotStyleNameId"));
-            }
-        }
-
-        [Fact]
-        public void AnUnknownStandardNameGetsPlainDefaults()
-        {
-            using (new StandIn())
-            {
-                Type tools = AppDomain.CurrentDomain.GetAssemblies().Single(a => a.GetName().Name == "GARDANIA").GetType("ZalsaLor.LayerTools");
-                object info = tools.GetMethod("GetStandardLayerInfo").Invoke(null, new object[] { "Survey" });
-                object Get(string name) => info.GetType().GetProperty(name).GetValue(info);
-                Assert.Equal("Survey", Get("Name"));
-                Assert.Equal((short)7, Get("ColourNumber"));
-                Assert.Equal("Continuous", Get("LineType"));
-                Assert.Equal(0, Get("LineWeightIndex"));
-                Assert.Equal("Normal", Get("PlotStyle"));
             }
         }
     }

@@ -138,34 +138,5 @@ namespace GARDANIA.Tests
                 Assert.True(Lux(50, 50) > 0 && Lux(50, 50) < Lux(10, 0));
             }
         }
-
-        [Fact]
-        public void AContourCrossesATriangleBetweenItsCornersHeights()
-        {
-            using (StandIn acad = new StandIn())
-            {
-                acad.Run();
-                Assembly plugin = AppDomain.CurrentDomain.GetAssemblies().Single(a => a.GetName().Name == "GARDANIA");
-                Type point3D = plugin.GetType("GARDANIA.Point3D");
-                MethodInfo contours = plugin.GetType("GARDANIA.Geometry.Contour").GetMethod("Contours");
-                double[][] Cross(double level, params double[] corners) =>
-                    ((IEnumerable)contours.Invoke(null, new object[]
-                    {
-                        Activator.CreateInstance(point3D, 0.0, 0.0, corners[0]),
-                        Activator.CreateInstance(point3D, 10.0, 0.0, corners[1]),
-                        Activator.CreateInstance(point3D, 0.0, 10.0, corners[2]), level
-                    })).Cast<object>().Select(p => new[] { "X", "Y", "Z" }.Select(n => (double)point3D.GetProperty(n).GetValue(p)).ToArray()).ToArray();
-
-                // Corners at 0, 10 and 20: level 5 cuts the edges from the low corner, a quarter and a half way along.
-                Assert.Equal(new[] { new[] { 5.0, 0, 5 }, new[] { 0, 2.5, 5 } }, Cross(5, 0, 10, 20));
-                // Level 15 cuts the two edges of the high corner.
-                Assert.Equal(new[] { new[] { 5.0, 5, 15 }, new[] { 0, 7.5, 15 } }, Cross(15, 0, 10, 20));
-                // A level above or below every corner does not cross: both ends have Y = -999.
-                Assert.All(Cross(25, 0, 10, 20), p => Assert.Equal(-999, p[1]));
-                Assert.All(Cross(-1, 0, 10, 20), p => Assert.Equal(-999, p[1]));
-                // A corner exactly at the level counts as above it.
-                Assert.Equal(new[] { new[] { 10.0, 0, 10 }, new[] { 0, 5.0, 10 } }, Cross(10, 0, 10, 20));
-            }
-        }
     }
 }

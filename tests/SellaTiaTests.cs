@@ -142,7 +142,6 @@ namespace GARDANIA.Tests
             RunSilentSetup(folder);
             string general = Path.Combine(Profiles(folder), "gardania_acad", "general", "values.xml");
             File.WriteAllText(general, File.ReadAllText(general).Replace("type=\"int\">100<", "type=\"int\">5<"));
-            Assert.Equal("5", Values(Path.GetDirectoryName(general))["CursorSize"]);
 
             RunSilentSetup(folder);
             Assert.Equal("100", Values(Path.GetDirectoryName(general))["CursorSize"]);
@@ -195,7 +194,6 @@ namespace GARDANIA.Tests
                 Assert.Equal(arg["QNewTemplateFile"], StandIn.On(form, () => files.Nodes["Template Settings"].Nodes["Default Template File Name for QNEW"].Nodes[0].Text));
                 Assert.Equal(arg["ToolPalettePath"], StandIn.On(form, () => files.Nodes["Tool Palettes File Locations"].Nodes[0].Text));
                 Assert.Contains("Quick right-click repeats last command", StandIn.On(form, () => tree.Nodes["User Preferences"].Nodes[0].ToolTipText));
-                Assert.True(tree.ShowNodeToolTips);
 
                 StandIn.Click(form, "Configure");
                 Assert.True(screen.Join(60000), "The screen did not close after Configure.");

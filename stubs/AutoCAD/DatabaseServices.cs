@@ -209,8 +209,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
             db.TransactionManager.Track(this, OpenMode.ForWrite);
         }
 
-        public void DowngradeOpen() { writeEnabled = false; }
-
         public virtual void Erase() { Erase(true); }
 
         public virtual void Erase(bool erasing)
@@ -624,7 +622,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         internal TransactionManager(Database db) { this.db = db; }
 
         public Transaction TopTransaction => stack.Count == 0 ? null : stack[stack.Count - 1];
-        public int NumberOfActiveTransactions => stack.Count;
 
         public Transaction StartTransaction()
         {
@@ -707,8 +704,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         }
 
         public void Commit() { manager.End(this, true); }
-
-        public void Abort() { manager.End(this, false); }
 
         public void Dispose() { manager.End(this, false); }
     }

@@ -43,10 +43,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
         public ObjectId LayoutDictionaryId => Roots.OfType<LayoutDictionary>().First().ObjectId;
 
-        /// <summary>The block of the current layout: model space, or the layout's paper space.</summary>
-        public ObjectId CurrentSpaceId =>
-            ((Layout)((LayoutDictionary)LayoutDictionaryId.Object).GetAt(currentLayout).Object).BlockTableRecordId;
-
         /// <summary>Adds the layouts Model (over model space) and Layout1 (over paper space) to a drawing that has none.</summary>
         private void AddDefaultLayouts()
         {

@@ -26,19 +26,6 @@ namespace Autodesk.AutoCAD.EditorInput
         public bool UseDashedLine { get; set; }
     }
 
-    public class PromptStringOptions : PromptOptions
-    {
-        public PromptStringOptions(string message) : base(message) { }
-        public bool AllowSpaces { get; set; }
-        public string DefaultValue { get; set; } = "";
-        public bool UseDefaultValue { get; set; }
-    }
-
-    public class PromptDoubleOptions : PromptOptions
-    {
-        public PromptDoubleOptions(string message) : base(message) { }
-    }
-
     public class PromptResult
     {
         internal PromptResult(PromptStatus status, string text) { Status = status; StringResult = text; }
@@ -123,26 +110,11 @@ namespace Autodesk.AutoCAD.EditorInput
             }
         }
 
-        public PromptResult GetString(string message) => GetString(new PromptStringOptions(message));
-
-        public PromptResult GetString(PromptStringOptions options)
+        /// <summary>A word: the answer up to its first space.</summary>
+        public PromptResult GetString(string message)
         {
-            string line = Host.Current.Prompt(options.Message);
-            if (line == null) return new PromptResult(PromptStatus.Cancel, "");
-            if (line.Length == 0 && options.UseDefaultValue) line = options.DefaultValue;
-            return new PromptResult(PromptStatus.OK, options.AllowSpaces ? line : line.Split(' ')[0]);
-        }
-
-        public PromptDoubleResult GetDouble(PromptDoubleOptions options)
-        {
-            while (true)
-            {
-                string line = Host.Current.Prompt(options.Message);
-                if (line == null) return new PromptDoubleResult(PromptStatus.Cancel, 0);
-                if (line.Trim().Length == 0 && options.AllowNone) return new PromptDoubleResult(PromptStatus.None, 0);
-                if (double.TryParse(line.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out double v)) return new PromptDoubleResult(PromptStatus.OK, v);
-                Host.Current.Write("Requires numeric value.\n");
-            }
+            string line = Host.Current.Prompt(message);
+            return line == null ? new PromptResult(PromptStatus.Cancel, "") : new PromptResult(PromptStatus.OK, line.Split(' ')[0]);
         }
 
         /// <summary>Runs the jig for one answer: its Sampler reads it, then the entity is updated.</summary>
