@@ -68,16 +68,22 @@ namespace GARDANIA.Tests
             }
         }
 
+        /// <summary>Starts IAP with no settings kept from an earlier run, and returns its screen.</summary>
+        private static Form StartIapWithDefaults(StandIn acad)
+        {
+            acad.Run();
+            string key = GardaniaRegistryKey();
+            Registry.CurrentUser.DeleteSubKeyTree(key.Substring(key.IndexOf('\\') + 1) + "\\Info_At_Point", false);
+            acad.Run("IAP");
+            return acad.WaitForForm<Form>();
+        }
+
         [Fact]
         public void InfoAtPointLabelsThePickedPointOnTheStandardTextLayer()
         {
             using (StandIn acad = new StandIn())
             {
-                acad.Run();
-                string key = GardaniaRegistryKey();
-                Registry.CurrentUser.DeleteSubKeyTree(key.Substring(key.IndexOf('\\') + 1) + "\\Info_At_Point", false);
-                acad.Run("IAP");
-                Form form = acad.WaitForForm<Form>();
+                Form form = StartIapWithDefaults(acad);
                 Assert.Equal("Info At Point (IAP)", form.Text);
                 StandIn.Click(form, "Create");
                 acad.WaitFor(() => acad.Output.EndsWith("Select a location to report."));
@@ -95,7 +101,7 @@ namespace GARDANIA.Tests
                 Assert.Equal("MR_TXT_025", label["Layer"]);
                 Assert.Contains(StandIn.Objects(saved, "LayerTableRecord").Values, l => l["Name"] == "MR_TXT_025" && l["Description"] == "2.5mm Text");
                 // Close keeps the settings for the next time.
-                Assert.Equal("E N", Registry.GetValue(key + "\\Info_At_Point", "FormatOfCoord", null));
+                Assert.Equal("E N", Registry.GetValue(GardaniaRegistryKey() + "\\Info_At_Point", "FormatOfCoord", null));
             }
         }
 
@@ -105,11 +111,7 @@ namespace GARDANIA.Tests
         {
             using (StandIn acad = new StandIn())
             {
-                acad.Run();
-                string key = GardaniaRegistryKey();
-                Registry.CurrentUser.DeleteSubKeyTree(key.Substring(key.IndexOf('\\') + 1) + "\\Info_At_Point", false);
-                acad.Run("IAP");
-                Form form = acad.WaitForForm<Form>();
+                Form form = StartIapWithDefaults(acad);
                 StandIn.Click(form, "Create");
                 acad.WaitFor(() => acad.Output.EndsWith("Select a location to report."));
                 acad.Type("*cancel*");

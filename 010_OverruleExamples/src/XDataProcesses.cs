@@ -54,17 +54,16 @@ namespace Overrule_Examples
                         linetype = ((LinetypeTableRecord)myTrans.GetObject(myLayer.LinetypeObjectId, OpenMode.ForRead)).Name;
                     }
 
-                    if (SpecPattern.IsMatch(linetype) && LMXData(ent) != linetype)
+                    // The spec the entity should carry: "" once its linetype is no longer a marking.
+                    string spec = SpecPattern.IsMatch(linetype) ? linetype : "";
+                    if (LMXData(ent) != spec)
                     {
                         ent.UpgradeOpen();
-                        ent.XData = new ResultBuffer(new TypedValue((int)DxfCode.ExtendedDataRegAppName, AppName),
-                                                     new TypedValue((int)DxfCode.ExtendedDataAsciiString, linetype));
-                    }
-                    else if (!SpecPattern.IsMatch(linetype) && LMXData(ent) != "")
-                    {
-                        // The application name alone removes its xdata: the marking was taken off.
-                        ent.UpgradeOpen();
-                        ent.XData = new ResultBuffer(new TypedValue((int)DxfCode.ExtendedDataRegAppName, AppName));
+                        // The application name alone removes its xdata.
+                        ent.XData = spec == ""
+                            ? new ResultBuffer(new TypedValue((int)DxfCode.ExtendedDataRegAppName, AppName))
+                            : new ResultBuffer(new TypedValue((int)DxfCode.ExtendedDataRegAppName, AppName),
+                                               new TypedValue((int)DxfCode.ExtendedDataAsciiString, spec));
                     }
                 }
 
