@@ -21,6 +21,7 @@ namespace GARDANIA.Tests
 
         private readonly BlockingCollection<string> input = new BlockingCollection<string>();
         private readonly StringWriter text = new StringWriter();
+        private readonly TextWriter output;
         private static readonly BlockingCollection<Action> screenWork = new BlockingCollection<Action>();
         private static readonly Thread screenThread = StartScreenThread();
         private readonly ManualResetEventSlim ended = new ManualResetEventSlim();
@@ -33,7 +34,8 @@ namespace GARDANIA.Tests
             Directory.CreateDirectory(Folder);
             Drawing = Path.Combine(Folder, drawing ?? "Drawing1.dwg");
             if (drawing != null) File.Copy(Path.Combine(Root, "tests", "data", drawing), Drawing);
-            TextWriter output = TextWriter.Synchronized(text);
+            // Its writes lock on the synchronized writer itself, so Output locks on it too.
+            output = TextWriter.Synchronized(text);
             string[] args = drawing == null ? new[] { "/ld", Path.Combine(PluginFolder, "GARDANIA.dll") } : new[] { Drawing, "/ld", Path.Combine(PluginFolder, "GARDANIA.dll") };
             host = new Host(input, output);
             screenWork.Add(() =>
@@ -47,7 +49,7 @@ namespace GARDANIA.Tests
         public string Folder { get; }
         public string Drawing { get; }
 
-        public string Output { get { lock (text) { return text.ToString(); } } }
+        public string Output { get { lock (output) { return text.ToString(); } } }
 
         public void Type(params string[] lines) { foreach (string l in lines) input.Add(l); }
 
