@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -120,9 +121,9 @@ namespace ACAD_Light
                             BlockReference Bref = (BlockReference)Ent;
 
                             // Extract the position of the luminaire block.
-                            LightPosnX = Bref.Position.X.ToString("0.000");
-                            LightPosnY = Bref.Position.Y.ToString("0.000");
-                            LightPosnZ = Bref.Position.Z.ToString("0.000");
+                            LightPosnX = Bref.Position.X.ToString("0.000", CultureInfo.InvariantCulture);
+                            LightPosnY = Bref.Position.Y.ToString("0.000", CultureInfo.InvariantCulture);
+                            LightPosnZ = Bref.Position.Z.ToString("0.000", CultureInfo.InvariantCulture);
 
                             // Extract the block rotation here.
                             LightRot = Convert.ToDouble(Bref.Rotation.ToString());
@@ -286,8 +287,8 @@ namespace ACAD_Light
                         // Get the individual luminaire data.
                         string[] XYPosn = LampDataRec.ElementAt(0).Split(new char[] { ',' });
 
-                        double PosX = Convert.ToDouble(XYPosn.ElementAt(0));
-                        double PosY = Convert.ToDouble(XYPosn.ElementAt(1));
+                        double PosX = Convert.ToDouble(XYPosn.ElementAt(0), CultureInfo.InvariantCulture);
+                        double PosY = Convert.ToDouble(XYPosn.ElementAt(1), CultureInfo.InvariantCulture);
 
                         double Rotation = Convert.ToDouble(LampDataRec.ElementAt(1));
                         string PlecCode = LampDataRec.ElementAt(3);
@@ -351,11 +352,11 @@ namespace ACAD_Light
                     for (int i = 0; i < LumCode.Count; i++)
                     {
                         // The station number is placed first so the sort below orders rows by it.
-                        LightingInfo.Add(string.Concat(StationNums[i], ",", ((double)XPosn[i]).ToString("0.000"),
-                            ",", ((double)YPosn[i]).ToString("0.000"), ",", MtgHgt[i],
-                            ",", ZPosn[i], ",", ((double)Rot[i]).ToString("0.000"), ",", Tilts[i],
-                            ",", ((double)XBeam[i]).ToString("0.000"), ",", ((double)YBeam[i]).ToString("0.000"),
-                            ",", LumCode[i], ",", MaintFactor[i], ",", Flux[i]));
+                        LightingInfo.Add(string.Concat(StationNums[i], ",", ((double)XPosn[i]).ToString("0.000", CultureInfo.InvariantCulture),
+                            ",", ((double)YPosn[i]).ToString("0.000", CultureInfo.InvariantCulture), ",", Convert.ToString(MtgHgt[i], CultureInfo.InvariantCulture),
+                            ",", Convert.ToString(ZPosn[i], CultureInfo.InvariantCulture), ",", ((double)Rot[i]).ToString("0.000", CultureInfo.InvariantCulture), ",", Convert.ToString(Tilts[i], CultureInfo.InvariantCulture),
+                            ",", ((double)XBeam[i]).ToString("0.000", CultureInfo.InvariantCulture), ",", ((double)YBeam[i]).ToString("0.000", CultureInfo.InvariantCulture),
+                            ",", LumCode[i], ",", Convert.ToString(MaintFactor[i], CultureInfo.InvariantCulture), ",", Convert.ToString(Flux[i], CultureInfo.InvariantCulture)));
                     }
 
                     // Sort first by station number
@@ -579,8 +580,8 @@ namespace ACAD_Light
                 Point3d ExtentsPt1 = new Point3d(minXVal - 1, minYVal - 1, 0.0);
                 Point3d ExtentsPt2 = new Point3d(maxXVal + 1, maxYVal + 1, 0.0);
 
-                string strExtentsPt1 = ExtentsPt1.X.ToString() + "," + ExtentsPt1.Y.ToString();
-                string strExtentsPt2 = ExtentsPt2.X.ToString() + "," + ExtentsPt2.Y.ToString();
+                string strExtentsPt1 = ExtentsPt1.X.ToString(CultureInfo.InvariantCulture) + "," + ExtentsPt1.Y.ToString(CultureInfo.InvariantCulture);
+                string strExtentsPt2 = ExtentsPt2.X.ToString(CultureInfo.InvariantCulture) + "," + ExtentsPt2.Y.ToString(CultureInfo.InvariantCulture);
 
                 // Selects everything in the window with PEDIT Multiple and joins ends closer than
                 // 0.005 apart, which assumes that only the isolated contour layer is visible.

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using System.Reflection;
@@ -107,9 +108,9 @@ namespace ACAD_Light
                 string[] split2 = split1.ElementAt(0).Split(',');
 
                 //Extract pole location values from array.
-                double XPoleAL = Convert.ToDouble(split2.ElementAt(0));
-                double YPoleAL = Convert.ToDouble(split2.ElementAt(1));
-                double ZPoleAL = Convert.ToDouble(split2.ElementAt(2));
+                double XPoleAL = Convert.ToDouble(split2.ElementAt(0), CultureInfo.InvariantCulture);
+                double YPoleAL = Convert.ToDouble(split2.ElementAt(1), CultureInfo.InvariantCulture);
+                double ZPoleAL = Convert.ToDouble(split2.ElementAt(2), CultureInfo.InvariantCulture);
 
                 //Extract only lamp track parameters from array.
                 double AngleZORAL = Convert.ToDouble(split1.ElementAt(1));
