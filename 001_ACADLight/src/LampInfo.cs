@@ -3,6 +3,7 @@ using Autodesk.AutoCAD.Geometry;
 using CALVINEX.Geometry;
 using System.Linq;
 using System.IO;
+using System.Globalization;
 
 namespace ACAD_Light
 {
@@ -68,8 +69,11 @@ namespace ACAD_Light
         /// <returns></returns>
         public static List<LampInfo> GetLampInfo(string ITablePath)
         {
-            StreamReader sr = new StreamReader(Path.Combine(ITablePath, "LampInfo.txt"));
-            string FileContents = sr.ReadToEnd();
+            string FileContents;
+            using (StreamReader sr = new StreamReader(Path.Combine(ITablePath, "LampInfo.txt")))
+            {
+                FileContents = sr.ReadToEnd();
+            }
 
             // Get contents of file in a string array
             // each element should be a line in the file
@@ -89,7 +93,7 @@ namespace ACAD_Light
         private double ParseInputDouble(string SourceString)
         {
             double Ret;
-            if (double.TryParse(SourceString, out Ret))
+            if (double.TryParse(SourceString, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out Ret))
             {
                 return Ret;
             }

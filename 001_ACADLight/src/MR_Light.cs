@@ -214,7 +214,7 @@ namespace ACAD_Light
                     //Iterate for each array element and add value to array.
                     foreach (String IV in ITableValues)
                     {
-                        ITableData.AddIntVal(Convert.ToDouble(IV));
+                        ITableData.AddIntVal(Convert.ToDouble(IV, CultureInfo.InvariantCulture));
                     }
                 }
 
