@@ -405,13 +405,12 @@ namespace ZalsaLor
                     string layname = LayerProfile.ElementAt(0);
                     if (lt.Has(layname))
                     {
-                        lt.UpgradeOpen();
+                        if (!lt.IsWriteEnabled)
+                            lt.UpgradeOpen();
                         id = lt[layname];
 
-                        // The colour and lineweight go on a new record that is never added to the
-                        // table, so they have no effect on the drawing. Only the plot style
-                        // reaches the existing layer.
-                        LayerTableRecord ltr = new LayerTableRecord();
+                        // The colour, lineweight and plot style are set on the existing layer.
+                        LayerTableRecord ltr = tr.GetObject(id, OpenMode.ForWrite) as LayerTableRecord;
 
                         // Convert throws on text that is not numeric, which ends the whole loop
                         // with nothing committed.
