@@ -4,6 +4,7 @@ using Autodesk.AutoCAD.EditorInput;
 using Autodesk.AutoCAD.ApplicationServices.Core;
 using Autodesk.AutoCAD.ApplicationServices;
 using System;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Xml.Linq;
@@ -50,8 +51,8 @@ namespace AutoCAD_AnnotationScalesList
                     // The form is only used to reach addScale and is never shown; addScale takes
                     // its own document lock.
                     ScaleForm addscale = new ScaleForm();
-                    double xPaperUnits = Convert.ToDouble(item.Element("PaperUnits").Value);
-                    double xDrawingUnits = Convert.ToDouble(item.Element("DrawingUnits").Value);
+                    double xPaperUnits = Convert.ToDouble(item.Element("PaperUnits").Value, CultureInfo.InvariantCulture);
+                    double xDrawingUnits = Convert.ToDouble(item.Element("DrawingUnits").Value, CultureInfo.InvariantCulture);
                     addscale.addScale(item.Element("Name").Value, xPaperUnits, xDrawingUnits);
 
                     i++;
@@ -62,8 +63,8 @@ namespace AutoCAD_AnnotationScalesList
                     // list's paper and drawing units, so running AAS again resets edited scales
                     // rather than skipping them.
                     AnnotationScale ctx = occ.GetContext(item.Element("Name").Value) as AnnotationScale;
-                    ctx.PaperUnits = Convert.ToDouble(item.Element("PaperUnits").Value);
-                    ctx.DrawingUnits = Convert.ToDouble(item.Element("DrawingUnits").Value);
+                    ctx.PaperUnits = Convert.ToDouble(item.Element("PaperUnits").Value, CultureInfo.InvariantCulture);
+                    ctx.DrawingUnits = Convert.ToDouble(item.Element("DrawingUnits").Value, CultureInfo.InvariantCulture);
 
                     acEd.WriteMessage(string.Format("Annotation Scale {0} reset{1}", item.Element("Name").Value, Environment.NewLine));
                 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Drawing;
@@ -564,8 +565,8 @@ namespace AutoCAD_AnnotationScalesList
         
         public ScaleProps(string Paper_Units, string Drawing_Units)
         {
-            this.PaperUnits = Convert.ToDouble(Paper_Units);
-            this.DrawingUnits = Convert.ToDouble(Drawing_Units);
+            this.PaperUnits = Convert.ToDouble(Paper_Units, CultureInfo.InvariantCulture);
+            this.DrawingUnits = Convert.ToDouble(Drawing_Units, CultureInfo.InvariantCulture);
         }
     }
 }
