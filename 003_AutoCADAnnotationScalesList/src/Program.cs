@@ -258,6 +258,8 @@ namespace AutoCAD_AnnotationScalesList
                     this.fOTreeView.Nodes.Add(acNode);
                 }
             }
+            
+            acLckDoc.Dispose();
         }
 
         /// <summary>
@@ -354,11 +356,14 @@ namespace AutoCAD_AnnotationScalesList
                     acTrans.Commit();
                 }
                 
-                // transfrom the extents to the current ucs
-                acExtents.TransformBy(acCurEd.CurrentUserCoordinateSystem.Inverse());
+                // transfrom the extents to the display coordinates of the current view
+                ViewTableRecord acCurView = acCurEd.GetCurrentView();
+                acExtents.TransformBy((Matrix3d.Rotation(-acCurView.ViewTwist, acCurView.ViewDirection, acCurView.Target) * Matrix3d.Displacement(acCurView.Target - Point3d.Origin) * Matrix3d.PlaneToWorld(acCurView.ViewDirection)).Inverse());
                 
                 // zoom to the object
                 ZoomWin(acCurEd, acExtents.MinPoint, acExtents.MaxPoint);
+                
+                acLckDoc.Dispose();
             }
         }
 
@@ -370,7 +375,7 @@ namespace AutoCAD_AnnotationScalesList
             Point2d minPt = new Point2d(min.X, min.Y);
             Point2d maxPt = new Point2d(max.X, max.Y);
 			
-			ViewTableRecord view = new ViewTableRecord();
+			ViewTableRecord view = ed.GetCurrentView();
 			
             // The view is centred on the midpoint of the box. For example, min (0,0) and max
             // (10,4) give a centre of (5,2), a width of 10 and a height of 4.

@@ -363,6 +363,9 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public Point2d CenterPoint { get; set; }
         public double Height { get; set; }
         public double Width { get; set; }
+        public Point3d Target { get; set; }
+        public Vector3d ViewDirection { get; set; } = Vector3d.ZAxis;
+        public double ViewTwist { get; set; }
     }
 
     public partial class BlockTableRecord : SymbolTableRecord, IEnumerable<ObjectId>

@@ -32,6 +32,8 @@ namespace Autodesk.AutoCAD.Geometry
         public double Y { get; }
         public double Z { get; }
 
+        public static Point3d Origin => new Point3d(0, 0, 0);
+        public static Vector3d operator -(Point3d a, Point3d b) => new Vector3d(a.X - b.X, a.Y - b.Y, a.Z - b.Z);
         public Point3d TransformBy(Matrix3d m) => m.Apply(this);
         public override string ToString() => "(" + Fmt.D(X) + "," + Fmt.D(Y) + "," + Fmt.D(Z) + ")";
     }
@@ -50,15 +52,23 @@ namespace Autodesk.AutoCAD.Geometry
         internal static Matrix3d Displacement(double dx, double dy, double dz) =>
             new Matrix3d(new double[] { 1, 0, 0, dx, 0, 1, 0, dy, 0, 0, 1, dz, 0, 0, 0, 1 });
 
+        public static Matrix3d Displacement(Vector3d v) => Displacement(v.X, v.Y, v.Z);
+
+        /// <summary>The second transformation, then the first.</summary>
+        public static Matrix3d operator *(Matrix3d first, Matrix3d second)
+        {
+            double[] a = first.Values, b = second.Values, p = new double[16];
+            for (int i = 0; i < 4; i++)
+                for (int j = 0; j < 4; j++)
+                    for (int k = 0; k < 4; k++) p[i * 4 + j] += a[i * 4 + k] * b[k * 4 + j];
+            return new Matrix3d(p);
+        }
+
         /// <summary>This transformation after a rotation about the Z axis through the origin.</summary>
         internal Matrix3d PostRotateZ(double angle)
         {
             double c = Math.Cos(angle), s = Math.Sin(angle);
-            double[] a = Values, r = { c, -s, 0, 0, s, c, 0, 0, 0, 0, 1, 0, 0, 0, 0, 1 }, p = new double[16];
-            for (int i = 0; i < 4; i++)
-                for (int j = 0; j < 4; j++)
-                    for (int k = 0; k < 4; k++) p[i * 4 + j] += a[i * 4 + k] * r[k * 4 + j];
-            return new Matrix3d(p);
+            return this * new Matrix3d(new double[] { c, -s, 0, 0, s, c, 0, 0, 0, 0, 1, 0, 0, 0, 0, 1 });
         }
 
         internal Point3d Apply(Point3d p)

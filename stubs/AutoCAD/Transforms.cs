@@ -1,6 +1,6 @@
 // Stand-in for AutoCAD's entity transforms (AutoCAD can't be had here): rotations about an axis and
 // TransformBy, which moves an entity's points through a matrix and turns its angles by the matrix's turn about
-// Z; cross and perpendicular vectors. Only the members the plug-in calls.
+// Z; a plane-to-world matrix; cross and perpendicular vectors. Only the members the plug-in calls.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -51,6 +51,16 @@ namespace Autodesk.AutoCAD.Geometry
                 r[i * 4 + 3] = new[] { center.X, center.Y, center.Z }[i] - (r[i * 4] * center.X + r[i * 4 + 1] * center.Y + r[i * 4 + 2] * center.Z);
             return new Matrix3d(r);
         }
+
+        /// <summary>
+        /// From the plane through the origin with this normal to the world: its X axis by the arbitrary axis rule
+        /// (the normal crossed with the Y axis when it lies near the Z axis, else with the Z axis), Y = normal x X.
+        /// </summary>
+        public static Matrix3d PlaneToWorld(Vector3d normal)
+        {
+            Vector3d z = normal.Normal(), x = z.GetPerpendicularVector().Normal(), y = z.CrossProduct(x);
+            return new Matrix3d(new double[] { x.X, y.X, z.X, 0, x.Y, y.Y, z.Y, 0, x.Z, y.Z, z.Z, 0, 0, 0, 0, 1 });
+        }
     }
 
     public partial struct Vector3d
@@ -60,6 +70,12 @@ namespace Autodesk.AutoCAD.Geometry
         /// <summary>A vector at right angles to this one: its cross product with the Y axis when it lies near the Z axis, else with the Z axis.</summary>
         public Vector3d GetPerpendicularVector() =>
             Math.Abs(X) < 1.0 / 64 && Math.Abs(Y) < 1.0 / 64 ? new Vector3d(0, 1, 0).CrossProduct(this) : new Vector3d(0, 0, 1).CrossProduct(this);
+
+        internal Vector3d Normal()
+        {
+            double len = Math.Sqrt(X * X + Y * Y + Z * Z);
+            return new Vector3d(X / len, Y / len, Z / len);
+        }
     }
 }
 
