@@ -331,6 +331,7 @@ namespace BlockPalette
         private void treeViewBlocks_DoubleClick(object sender, System.EventArgs e)
         {
             Debug.AutoFlush = true;
+            DocumentLock acLckDoc = null;
             try
             {
                 if (treeViewBlocks.SelectedNode != null)  // exits sub without doing anything if only a group is highlighted.
@@ -341,9 +342,9 @@ namespace BlockPalette
                         var acDoc = Autodesk.AutoCAD.ApplicationServices.
                             Core.Application.DocumentManager.MdiActiveDocument;
                         // The palette is modeless, so the document must be locked before its
-                        // database is changed. The lock is released at the early return above and
-                        // after the layer is restored.
-                        DocumentLock acLckDoc = acDoc.LockDocument();
+                        // database is changed. The lock is released at the early return below,
+                        // after the layer is restored, and in the catch.
+                        acLckDoc = acDoc.LockDocument();
 
                         // A leaf whose Tag is not a BlockInfo, such as a group with no children
                         // yet, fails this cast and ends in the catch below without inserting.
@@ -428,7 +429,8 @@ namespace BlockPalette
                             // The string answers the -INSERT prompts in order: the drawing path,
                             // then the insertion point as X,Y with Z dropped, then an X and a Y
                             // scale of 1.
-                            Utilities.SendACommand($"-INSERT {blockdrawing}{Environment.NewLine}{ptstring} 1 1 ");
+                            if (!cancelled)
+                                Utilities.SendACommand($"-INSERT {blockdrawing}{Environment.NewLine}{ptstring} 1 1 ");
                         }
                         else
                         {
@@ -457,6 +459,7 @@ namespace BlockPalette
             catch (System.Exception  )
             {
                 // ignored
+                acLckDoc?.Dispose();
             }
         }
 
@@ -475,7 +478,8 @@ namespace BlockPalette
             {
                 // Parents are matched by Name, not by reference, so a move is allowed between any
                 // nodes whose parents carry the same name.
-                if (DragDropSourceNode.Parent.Name == target_node.Parent.Name)
+                if (DragDropSourceNode.Parent != null && target_node.Parent != null &&
+                    DragDropSourceNode.Parent.Name == target_node.Parent.Name)
                 {
                     TreeNode newNode = (TreeNode)DragDropSourceNode.Clone();
                     // The clone is inserted before the original is removed, so the index is chosen
@@ -582,10 +586,10 @@ namespace BlockPalette
                 NewNode.Tag = B;
 
                 TreeNode CurrentNode = treeViewBlocks.SelectedNode;
-                var currentTag = CurrentNode.Tag;
-                var currentTagType = currentTag.GetType().ToString();
+                var currentTag = CurrentNode?.Tag;
+                var currentTagType = currentTag?.GetType().ToString();
 
-                if (CurrentNode != null && currentTagType != "System.String")
+                if (CurrentNode != null && currentTag != null && currentTagType != "System.String")
                 {
                     CurrentNode.Parent.Nodes.Insert(CurrentNode.Index+1, NewNode);
                     treeViewBlocks.SelectedNode = NewNode;
@@ -650,7 +654,7 @@ namespace BlockPalette
             }
             else
             {
-                if (CurrentNode.Level == 0)
+                if (CurrentNode != null && CurrentNode.Level == 0)
                     MessageBox.Show("Please select a sub-node of \"GARDANIA Blocks\" before adding groups.");
                 else
                     MessageBox.Show("No node selected. Please select an existing node and try again.");
@@ -661,7 +665,9 @@ namespace BlockPalette
         {
             // The property grid edits this BlockInfo in place. The tooltip and the file are
             // refreshed whichever way the dialog was closed.
-            BlockInfo MyTag = (BlockInfo)treeViewBlocks.SelectedNode.Tag;
+            BlockInfo MyTag = treeViewBlocks.SelectedNode.Tag as BlockInfo;
+            if (MyTag == null)
+                return;
 
             PropertiesView PropertiesViewForm = new PropertiesView();
             PropertiesViewForm.StartPosition = FormStartPosition.Manual;
