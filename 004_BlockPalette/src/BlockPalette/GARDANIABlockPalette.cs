@@ -82,9 +82,13 @@ namespace BlockPalette
                 if (os.Contains("Windows 7")) { PLEPathFile = "PLEPathWin7.txt"; }
                 else if (os.Contains("Windows 10")) { PLEPathFile = "PLEPathWin10.txt"; }
                 // Only the first line of the text file is used, as the editor folder.
-                StreamReader objReader = new StreamReader(Path.Combine(AppPath, PLEPathFile));
-                string PLEPath = objReader.ReadLine();
-                objReader.Close();
+                string PLEPath = null;
+                if (PLEPathFile != string.Empty)
+                {
+                    StreamReader objReader = new StreamReader(Path.Combine(AppPath, PLEPathFile));
+                    PLEPath = objReader.ReadLine();
+                    objReader.Close();
+                }
                 // The editor tab is added only when that folder exists. SetButtons runs after Add,
                 // once the control is inside the palette set.
                 if (Directory.Exists(PLEPath))
