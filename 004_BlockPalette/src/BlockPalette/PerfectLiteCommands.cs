@@ -24,6 +24,7 @@ namespace BlockPalette
         private System.Windows.Forms.Button buttonRotate;
         private System.Windows.Forms.Button buttonSetup;
         private System.Windows.Forms.Button buttonDelete;
+        private ToolTip buttonToolTip;
         #endregion
 
         #region Dll Import
@@ -241,19 +242,22 @@ namespace BlockPalette
             ShowButtonToolTip(sender);
         }
         /// <summary>
-        /// Each hover builds a new tooltip that appears after 250 ms and stays up for 10 s.
+        /// One shared tooltip, built on the first hover, appears after 250 ms and stays up for 10 s.
         /// </summary>
         private void ShowButtonToolTip(object sender)
         {
             Button btn = (Button)sender;
 
-            ToolTip toolTip = new ToolTip()
+            if (buttonToolTip == null)
             {
-                InitialDelay = 250,
-                AutoPopDelay = 10000
-            };
+                buttonToolTip = new ToolTip()
+                {
+                    InitialDelay = 250,
+                    AutoPopDelay = 10000
+                };
+            }
 
-            toolTip.SetToolTip(btn, (string)btn.Tag);
+            buttonToolTip.SetToolTip(btn, (string)btn.Tag);
         }
         #endregion
 
@@ -263,6 +267,10 @@ namespace BlockPalette
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && (buttonToolTip != null))
+            {
+                buttonToolTip.Dispose();
             }
             base.Dispose(disposing);
         }
