@@ -170,7 +170,7 @@ namespace DesignSignFace.AdditionalForms {
 
 		private void DisplaySVGData() {
 			TreeNode CurrNode = treeView.SelectedNode;
-			if(CurrNode.Tag!=null) {
+			if(CurrNode!=null && CurrNode.Tag!=null) {
 				XmlNode SVGDataNode;
 				// Level 1 nodes are symbols. Level 2 nodes are parts, present only in the browse
 				// tree, and are drawn with their parent symbol. Level 0 group nodes have no Tag
@@ -191,6 +191,8 @@ namespace DesignSignFace.AdditionalForms {
 					XmlNode CurrentPart = (XmlNode)CurrNode.Tag;
 					if (CurrentPart.Name == "polygon")
 						DrawPolygonOutline(CurrentPart, new Pen(Color.Red));
+					else if (CurrentPart.Name == "circle")
+						DrawCircleOutline(CurrentPart, new Pen(Color.Red));
 					else
 						DrawPathOutline(CurrentPart, new Pen(Color.Red));
 				}
@@ -520,7 +522,7 @@ namespace DesignSignFace.AdditionalForms {
 			Scale = 1;
 			Scale = (float)(ControlWidth / SVGWidth);
 			if (SVGHeight * Scale > ControlHeight)
-				Scale = (float)(Scale * ((SVGHeight * Scale) / ControlHeight));
+				Scale = (float)(Scale * (ControlHeight / (SVGHeight * Scale)));
 			return Scale;
 		}
 
