@@ -267,7 +267,7 @@ namespace GARDANIA.MUTCD.Characters
                 case "G":
                     if ("AVWX5".Contains(FollowingLetter))
                     {
-                        spacing = 130;
+                        spacing = 180;
                     }
                     else if ("BDEFHIKLMNPRU".Contains(FollowingLetter))
                     {
