@@ -56,7 +56,7 @@ namespace GARDANIA.MUTCD.SignFaces
             int TotalWordsandSymbols;
             TotalWordsandSymbols = InputSignDefinition.Words.Count + InputSignDefinition.Symbols.Count;
 
-            if (Rect_OutError == string.Empty)
+            if (Rect_OutError == string.Empty && signBitmap != null)
             {
                 //process per display order..
                 for (int DisplayOrder = 1; DisplayOrder <= TotalWordsandSymbols; DisplayOrder++)
@@ -68,14 +68,14 @@ namespace GARDANIA.MUTCD.SignFaces
                 }
                 RefreshControlBackground(TargetControl);
             }
-            else
+            else if (Rect_OutError != string.Empty)
             {
                 MessageBox.Show(Rect_OutError);
             }
 
             // Hands the caller its own 32bpp ARGB copy, separate from the one set on the control,
             // so the caller can keep or dispose it without touching the preview.
-            signBitmapOut = signBitmap.Clone(new Rectangle(0, 0, signBitmap.Width, signBitmap.Height), System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+            signBitmapOut = signBitmap == null ? null : signBitmap.Clone(new Rectangle(0, 0, signBitmap.Width, signBitmap.Height), System.Drawing.Imaging.PixelFormat.Format32bppArgb);
 
         }
 
@@ -107,7 +107,7 @@ namespace GARDANIA.MUTCD.SignFaces
             int TotalWordsandSymbols;
             TotalWordsandSymbols = InputSignDefinition.Words.Count + InputSignDefinition.Symbols.Count;
 
-            if (Rect_OutError == string.Empty)
+            if (Rect_OutError == string.Empty && signBitmap != null)
             {
                 //process per display order..
                 for (int DisplayOrder = 1; DisplayOrder <= TotalWordsandSymbols; DisplayOrder++)
@@ -118,12 +118,12 @@ namespace GARDANIA.MUTCD.SignFaces
                 }
                 RefreshControlBackground(TargetControl);
             }
-            else
+            else if (Rect_OutError != string.Empty)
             {
                 MessageBox.Show(Rect_OutError);
             }
 
-            signBitmapOut = signBitmap.Clone(new Rectangle(0, 0, signBitmap.Width, signBitmap.Height), System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+            signBitmapOut = signBitmap == null ? null : signBitmap.Clone(new Rectangle(0, 0, signBitmap.Width, signBitmap.Height), System.Drawing.Imaging.PixelFormat.Format32bppArgb);
 
 
         }
@@ -337,8 +337,8 @@ namespace GARDANIA.MUTCD.SignFaces
             foreach (WordDefinition WrdDef in InputSignDefinition.Words)
             {
                 // As in the preview, the match is by text, and a word with no display order is
-                // drawn on every pass.
-                if (WrdDef.DisplayOrder == DisplayOrderTest.ToString() || WrdDef.DisplayOrder == null || WrdDef.DisplayOrder == string.Empty)
+                // drawn on the first pass only.
+                if (WrdDef.DisplayOrder == DisplayOrderTest.ToString() || ((WrdDef.DisplayOrder == null || WrdDef.DisplayOrder == string.Empty) && DisplayOrderTest == 1))
                 {
                     float WordHeight = (float)Convert.ToDouble(WrdDef.Height);
                     float WordHOffset = (float)Convert.ToDouble(WrdDef.HorizontalOffset);
@@ -508,7 +508,7 @@ namespace GARDANIA.MUTCD.SignFaces
         {
             foreach (SymbolDefinition SymbolDef in InputSignDefinition.Symbols)
             {
-                if (SymbolDef.DisplayOrder == DisplayOrderTest.ToString() || SymbolDef.DisplayOrder == null || SymbolDef.DisplayOrder == string.Empty)
+                if (SymbolDef.DisplayOrder == DisplayOrderTest.ToString() || ((SymbolDef.DisplayOrder == null || SymbolDef.DisplayOrder == string.Empty) && DisplayOrderTest == 1))
                 {
                     string SymbolName = SymbolDef.Name;
                     string SymbolGroup = SymbolDef.Group;
@@ -1531,9 +1531,9 @@ namespace GARDANIA.MUTCD.SignFaces
         }
 
         /// <summary>
-        /// Fits the sign to the control's shorter side, which keeps the aspect ratio. Example: a
-        /// 400 x 300 control and 600 x 600 bounds give 300 / 600 = 0.5. Other cases are not
-        /// checked, so a wide sign in a tall control can still overflow it.
+        /// Fits the whole sign inside the control, which keeps the aspect ratio. Example: a
+        /// 400 x 300 control and 600 x 600 bounds give the smaller of 400 / 600 and 300 / 600,
+        /// which is 0.5.
         /// </summary>
         private void GetScaleFactor(Control TargetControl, RectangleF Bounds)
         {
@@ -1543,10 +1543,7 @@ namespace GARDANIA.MUTCD.SignFaces
             windowWidth = TargetControl.Width;
             windowHeight = TargetControl.Height;
 
-            if (windowHeight > windowWidth)
-                scaleFactor = windowWidth / Bounds.Width;
-            else
-                scaleFactor = windowHeight / Bounds.Height;
+            scaleFactor = Math.Min(windowWidth / Bounds.Width, windowHeight / Bounds.Height);
 
         }
 

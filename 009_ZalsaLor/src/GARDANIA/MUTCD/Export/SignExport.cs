@@ -123,9 +123,10 @@ namespace GARDANIA.MUTCD.Export
                     PictureBox pb = new PictureBox();
                     pb.Width = pb.Height = 800;
                     pb.BackColor = Color.Transparent;
-                    // BuildSign is expected to hand back the rendered bitmap through bm; if it
-                    // leaves bm null, ToImage throws.
+                    // BuildSign hands back the rendered bitmap through bm, or null when the sign could not be drawn.
                     BuildSign buildSign = new BuildSign(SymbolRootNode, SignFace, SignRootNode, pb, out bm);
+                    if (bm == null)
+                        return;
                 }
                 ToImage(bm, saveSignFileDialog.FileName);
                 WriteLastExportFolder();
