@@ -110,10 +110,10 @@ namespace GARDANIA.PatternsRegex
         /// </summary>
         public static string RemoveComments(string inputString)
         {
-            // The CRLF is consumed too, so the following line joins the text before the comment.
+            // Quoted text is matched first and kept, and a comment gives way to its line ending.
             inputString =
-                Regex.Replace(inputString,
-                    CommentPattern("Comment"), string.Empty);
+                Regex.Replace(inputString, BetweenQuotesPattern("Text") + "|" + CommentPattern("Comment"),
+                    m => m.Groups["Comment"].Success ? "\r\n" : m.Value);
 
             return inputString;
         }
@@ -125,7 +125,7 @@ namespace GARDANIA.PatternsRegex
 
         public static string EmptyLinesFollowedByClosedBlockCommentPattern(string GroupName = "EmptyLines")
         {
-            return @"(?<" + GroupName + @">[\r\n]*[ ]*\*/";
+            return @"(?<" + GroupName + @">[\r\n]*[ ]*)\*/";
         }
 
         public static string FilePathFromStringPattern(string GroupName = "Path")
@@ -136,7 +136,7 @@ namespace GARDANIA.PatternsRegex
 
         public static string OpenBlockCommentFollowedByEmptyLinesPattern(string GroupName = "EmptyLines")
         {
-            return @"(?<" + GroupName + @">/\*[ ]*[\r\n]*";
+            return @"(?<" + GroupName + @">/\*[ ]*[\r\n]*)";
         }
 
         public static string SlashNFollowedBySpacesPattern
