@@ -65,10 +65,11 @@ namespace GARDANIA.WMFEMFTools.Extraction
             // The record data is copied into a managed array straight away. The data pointer is
             // handed to this callback by GDI+ and is only read inside this call. A dataSize of 0
             // gives an empty array, and any branch that then reads offset 0 throws.
-            System.Runtime.InteropServices.Marshal.Copy(data, dataArray, 0, dataSize);
+            if (data != IntPtr.Zero)
+                System.Runtime.InteropServices.Marshal.Copy(data, dataArray, 0, dataSize);
             UInt16 numberOfPoints;
             Int32 index1, index2;
-            UInt16 xCoordinate, yCoordinate;
+            Int16 xCoordinate, yCoordinate;
             switch (recordType)
             {
                 case EmfPlusRecordType.EmfHeader:
@@ -334,15 +335,15 @@ namespace GARDANIA.WMFEMFTools.Extraction
                     String_Builder.AppendFormat("Record type: {0}, Flags: {1}, Data : {2}{3}", recordType.ToString(), flags.ToString(), data.ToString(), Environment.NewLine);
                     numberOfPoints = BitConverter.ToUInt16(dataArray, 0);
                     // The polygon and polyline payload is read as a 16-bit unsigned point count at
-                    // offset 0, followed by one 4-byte entry per point: a 16-bit unsigned X and
-                    // then a 16-bit unsigned Y. For example, a count of 3 reads X/Y at offsets
+                    // offset 0, followed by one 4-byte entry per point: a 16-bit signed X and
+                    // then a 16-bit signed Y. For example, a count of 3 reads X/Y at offsets
                     // 2/4, 6/8 and 10/12, so the record needs at least 14 bytes. A shorter payload
                     // makes BitConverter throw, and the exception leaves the enumeration.
                     for (index1 = 1, index2 = 2; index1 <= numberOfPoints; index1++)
                     {
-                        // Coordinates are read as unsigned values, so each one lies in 0..65535.
-                        xCoordinate = BitConverter.ToUInt16(dataArray, index2);
-                        yCoordinate = BitConverter.ToUInt16(dataArray, index2 + 2);
+                        // Coordinates are read as signed values, so each one lies in -32768..32767.
+                        xCoordinate = BitConverter.ToInt16(dataArray, index2);
+                        yCoordinate = BitConverter.ToInt16(dataArray, index2 + 2);
                         String_Builder.AppendFormat("    {0}, {1}{2}", xCoordinate, yCoordinate, Environment.NewLine);
                         // This advances to the next point entry, which is 4 bytes further on.
                         index2 += 4;
@@ -369,11 +370,12 @@ namespace GARDANIA.WMFEMFTools.Extraction
             // The data is copied while the pointer is still valid inside the callback. A dataSize
             // of 0 yields an empty array, and the polygon branch below would then throw on its
             // first read.
-            System.Runtime.InteropServices.Marshal.Copy(data, dataArray, 0, dataSize);
+            if (data != IntPtr.Zero)
+                System.Runtime.InteropServices.Marshal.Copy(data, dataArray, 0, dataSize);
             UInt16 numberOfPoints;
             Int32 index1, index2;
             Point3D point;
-            UInt16 xCoordinate, yCoordinate;
+            Int16 xCoordinate, yCoordinate;
             switch (recordType)
             {
                 //PolyPolygon not supported
@@ -385,6 +387,20 @@ namespace GARDANIA.WMFEMFTools.Extraction
 
                 case EmfPlusRecordType.EmfPolygon:
                 case EmfPlusRecordType.EmfPolyline:
+                    // EMF payload: a 16-byte bounds rectangle, a 32-bit point count at offset 16,
+                    // then 8 bytes per point holding a 32-bit signed X and Y.
+                    this.shape = new Shape();
+                    for (index1 = 1, index2 = 20; index1 <= BitConverter.ToInt32(dataArray, 16); index1++)
+                    {
+                        point = new Point3D();
+                        point.X = (float)BitConverter.ToInt32(dataArray, index2);
+                        point.Y = (float)BitConverter.ToInt32(dataArray, index2 + 4);
+                        this.shape.Points.Add(point);
+                        index2 += 8;
+                    }
+                    Shapes.Add(this.shape);
+                    break;
+
                 case EmfPlusRecordType.WmfPolygon:
                 case EmfPlusRecordType.WmfPolyline:
                     // A fresh Shape is made per record. The shape field keeps only the one built
@@ -398,10 +414,10 @@ namespace GARDANIA.WMFEMFTools.Extraction
                     for (index1 = 1, index2 = 2; index1 <= numberOfPoints; index1++)
                     {
                         point = new Point3D();
-                        xCoordinate = BitConverter.ToUInt16(dataArray, index2);
-                        yCoordinate = BitConverter.ToUInt16(dataArray, index2 + 2);
-                        // Only X and Y are set from the record, and each lies in 0..65535 because
-                        // it was read as unsigned. Z keeps whatever Point3D's constructor gives
+                        xCoordinate = BitConverter.ToInt16(dataArray, index2);
+                        yCoordinate = BitConverter.ToInt16(dataArray, index2 + 2);
+                        // Only X and Y are set from the record, and each lies in -32768..32767
+                        // because it was read as signed. Z keeps whatever Point3D's constructor gives
                         // it.
                         point.X = (float)xCoordinate;
                         point.Y = (float)yCoordinate;
