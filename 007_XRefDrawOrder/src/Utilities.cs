@@ -278,6 +278,11 @@ namespace XRefDrawOrder
                         XrefPath = Path.Combine(ParentPath, XrefPath);
                     }
 
+                    if (!Path.IsPathRooted(XrefPath))
+                    {
+                        XrefPath = Path.Combine(ParentPath, XrefPath);
+                    }
+
                     XrefName = Path.GetFileNameWithoutExtension(XrefPath);
                     // Add throws if two references share the same file name in different folders.
                     XRefPaths.Add(XrefName, XrefPath);
@@ -377,10 +382,10 @@ namespace XRefDrawOrder
                     }
                     else
                     {
-                        BlockTableRecord Btr = Tx.GetObject(Ent.BlockId, OpenMode.ForRead) as BlockTableRecord;
+                        BlockTableRecord Btr = Tx.GetObject(BlkRef.BlockTableRecord, OpenMode.ForRead) as BlockTableRecord;
                         // The format comes from reading the referenced file itself, so a missing
                         // or unreadable file makes this throw.
-                        TreeItem.Name = TreeItem.Text = string.Format("{0} = {1}", BlkRef.Name, GetDWGFormat(XRefPaths[BlkRef.Name]));
+                        TreeItem.Name = TreeItem.Text = string.Format("{0} = {1}", BlkRef.Name, GetDWGFormat(XRefPaths[Path.GetFileNameWithoutExtension(Btr.PathName)]));
                     }
 
                     // The entity is kept on the node so selecting or double-clicking it can reach

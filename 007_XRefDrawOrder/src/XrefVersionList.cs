@@ -23,6 +23,7 @@ namespace XRefDrawOrder
         /// entry can be refreshed when the user returns.
         /// </summary>
         Tuple<bool, string> DrawingOpened;
+        string DrawingOpenedPath;
         Autodesk.AutoCAD.ApplicationServices.Document doc;
         Autodesk.AutoCAD.DatabaseServices.Database db;
         Autodesk.AutoCAD.EditorInput.Editor ed;
@@ -73,7 +74,7 @@ namespace XRefDrawOrder
             {
                 // The format is read from the file again because the drawing may have been saved
                 // in a different format while it was open.
-                string DWGFormat = Utilities.GetDWGFormat(xrefPaths[this.DrawingOpened.Item2]);
+                string DWGFormat = Utilities.GetDWGFormat(this.DrawingOpenedPath);
 
                 foreach (TreeNode Node in this.XRefListTView.Nodes)
                 {
@@ -105,17 +106,20 @@ namespace XRefDrawOrder
             TreeNode DoubleClickedNode = XRefListTView.SelectedNode;
 
             string XRefName = string.Empty;
+            string XRefKey = string.Empty;
             string XRefPath = string.Empty;
 
             using (Transaction Tx = db.TransactionManager.StartTransaction())
             {
                 Entity DWGXref = DoubleClickedNode.Tag as Entity;
-                // The name of the block reference is the key into xrefPaths, which is keyed by
-                // file name without extension.
-                XRefName = (Tx.GetObject(DWGXref.ObjectId, OpenMode.ForRead) as BlockReference).Name;
+                // The name of the block reference labels the entry. xrefPaths is keyed by file
+                // name without extension, so the key is taken from the reference's definition.
+                BlockReference XRef = Tx.GetObject(DWGXref.ObjectId, OpenMode.ForRead) as BlockReference;
+                XRefName = XRef.Name;
+                XRefKey = Path.GetFileNameWithoutExtension((Tx.GetObject(XRef.BlockTableRecord, OpenMode.ForRead) as BlockTableRecord).PathName);
             }
 
-            XRefPath = xrefPaths[XRefName];
+            XRefPath = xrefPaths[XRefKey];
 
             Autodesk.AutoCAD.ApplicationServices.DocumentCollection DocMgr = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager;
 
@@ -124,6 +128,7 @@ namespace XRefDrawOrder
             if (File.Exists(XRefPath))
             {
                 this.DrawingOpened = new Tuple<bool, string>(true, XRefName);
+                this.DrawingOpenedPath = XRefPath;
                 DocMgr.AppContextOpenDocument(XRefPath);
             }
         }
