@@ -104,6 +104,10 @@ namespace XRefDrawOrder
             // Before anything is selected SelectedNode can be null; only a node's Tag holds the
             // reference entity.
             TreeNode DoubleClickedNode = XRefListTView.SelectedNode;
+            if (DoubleClickedNode == null)
+            {
+                return;
+            }
 
             string XRefName = string.Empty;
             string XRefKey = string.Empty;
