@@ -59,9 +59,9 @@ namespace GARDANIA.GARDANIA_RegexPatterns
         /// <returns></returns>
         public static string DecimalNumberPattern(string GroupName = "Number")
         {
-            // The '?' and '.' inside the character class are literal, so this also matches text
-            // such as "1.2.3" or "?", and commas are not accepted.
-            return @"(?<" + GroupName + @">[-?0-9.?]+)";
+            // An optional minus sign, digits with optional thousands separators, and an optional
+            // decimal part.
+            return @"(?<" + GroupName + @">-?[0-9,]*\.?[0-9]+)";
         }
 
         /// <summary>
@@ -181,7 +181,8 @@ namespace GARDANIA.GARDANIA_RegexPatterns
             // Remove Line Comments using Regex
             // Could also make this a method within the class but done this way for
             // Simplicity and ease of pasting.
-            inputString = Regex.Replace(inputString, CommentPattern("Comment"), string.Empty);
+            inputString = Regex.Replace(inputString, BetweenQuotesPattern("Text") + "|" + CommentPattern("Comment"),
+                m => m.Groups["Comment"].Success ? "\r\n" : m.Value);
             return inputString;
         }
 
