@@ -385,9 +385,10 @@ namespace GARDANIA.ExcelTools
                     PointList.Add(new Tuple<double, double>(X, Y));
                 }
             }
-            // Min and Max throw on an empty sequence, so at least one row must have both
-            // coordinates. For rows at (100,50) and (300,20) the extents are (100,20,0) and
-            // (300,50,0).
+            // With no row that has both coordinates there are no extents. For rows at (100,50)
+            // and (300,20) the extents are (100,20,0) and (300,50,0).
+            if (PointList.Count == 0)
+                return null;
             double Minx = PointList.Select(coord => coord.Item1).Min();
             double Maxx = PointList.Select(coord => coord.Item1).Max();
             double MinY = PointList.Select(coord => coord.Item2).Min();

@@ -168,9 +168,12 @@ namespace GARDANIA.Geotechnical.BoreHoles
 
                     Lock.Dispose();
 
-                    // Zooms to the points after the lock is released. This also runs when the
+                    // Zooms to the points after the lock is released. This is skipped when the
                     // sheet returned no rows.
-                    ZoomToData(Datas);
+                    if (Datas.Count > 0)
+                    {
+                        ZoomToData(Datas);
+                    }
                 }
             }
 
@@ -224,7 +227,8 @@ namespace GARDANIA.Geotechnical.BoreHoles
             if(!string.IsNullOrEmpty(exI.EastingColumn) && !string.IsNullOrEmpty(exI.NorthingColumn))
             {
                 Tuple<Point3d, Point3d> Extents = exI.GetCurrentDataExtents();
-                ACADProcesses.ZoomWin(ACADProcesses.ed, Extents.Item1, Extents.Item2);
+                if (Extents != null)
+                    ACADProcesses.ZoomWin(ACADProcesses.ed, Extents.Item1, Extents.Item2);
                 Utils.SetFocusToDwgView();
                 Focus();
 
