@@ -256,7 +256,7 @@ namespace GARDANIA.MUTCD.Characters
                 case "G":  // Draft Set 7
                     if ("AVWX5".Contains(FollowingLetter))
                     {
-                        space = 130;
+                        space = 180;
                     }
                     else if ("BDEFHIKLMNPRU".Contains(FollowingLetter))
                     {
