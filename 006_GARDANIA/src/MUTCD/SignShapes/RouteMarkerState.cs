@@ -10,7 +10,7 @@ namespace GARDANIA.MUTCD.SignShapes
     /// </summary>
     public class RouteMarkerState : SignShape
     {
-        public float BaseSignSize;
+        public float BaseSignSize = 360f;
         public int signSize;
         public float signWidth;
         public XmlNode SignDefinitionRootnode;
@@ -51,8 +51,7 @@ namespace GARDANIA.MUTCD.SignShapes
                 PointF EndPoint;
                 RectangleF TestRect;
 
-                // An absent based_on attribute throws here. The value is stored but the scaling
-                // below uses the fixed base of 375 by 360.
+                // An absent based_on attribute throws here. The scaling below is from this base.
                 BaseSignSize = Convert.ToSingle(signNode.Attributes["based_on"].Value);
                 XmlNodeList paths = signNode.SelectNodes(".//SHAPE");
                 foreach (XmlNode path in paths)
@@ -104,7 +103,7 @@ namespace GARDANIA.MUTCD.SignShapes
 
             }
             //Scale from the base shape size to the requested size
-            this.Scale(this.signWidth / 375f, this.signSize / 360f);
+            this.Scale(this.signSize / BaseSignSize, this.signSize / BaseSignSize);
         }
     }
 }

@@ -13,7 +13,7 @@ namespace GARDANIA.MUTCD.SignShapes
     /// </summary>
     public class RouteMarkerTourist : SignShape
     {
-        public float BaseSignSize;
+        public float BaseSignSize = 360f;
         public int signSize;
         public float signWidth;
         public XElement SignDefinitionRootnode;
@@ -90,8 +90,8 @@ namespace GARDANIA.MUTCD.SignShapes
                     }
                 }
             }
-            // XML coordinates are taken as 360 units across, so size 720 gives a factor of 2.
-            Scale(signWidth / 360f, signSize / 360f);
+            // XML coordinates are taken as based_on units across, so size 720 on a 360 base gives a factor of 2.
+            Scale(signWidth / BaseSignSize, signSize / BaseSignSize);
         }
 
     }
