@@ -339,7 +339,8 @@ namespace GARDANIA.WMFEMFTools.Extraction
             v = new byte[dataSize];
             // Copies the record payload out of unmanaged memory so BitConverter can read it by
             // byte offset.
-            Marshal.Copy(data, v, 0, dataSize);
+            if (data != IntPtr.Zero)
+                Marshal.Copy(data, v, 0, dataSize);
             switch (recordType)
             {
                 case EmfPlusRecordType.EmfHeader:
@@ -605,10 +606,9 @@ namespace GARDANIA.WMFEMFTools.Extraction
                     // A count of 0 skips the loop, leaving only the header line.
                     while (index1 <= (int)num1)
                     {
-                        // The values are read as unsigned, so a negative coordinate shows as a
-                        // large number. For example, -1 prints as 65535.
-                        uint num2 = BitConverter.ToUInt16(v, startIndex);
-                        uint num3 = BitConverter.ToUInt16(v, startIndex + 2);
+                        // Coordinates are signed, so negative values keep their sign.
+                        int num2 = BitConverter.ToInt16(v, startIndex);
+                        int num3 = BitConverter.ToInt16(v, startIndex + 2);
                         String_Builder.AppendFormat("    {0}, {1}{2}", num2, num3, Environment.NewLine);
                         // Each point takes 4 bytes, 2 for X and 2 for Y.
                         startIndex += 4;
@@ -623,15 +623,16 @@ namespace GARDANIA.WMFEMFTools.Extraction
         }
 
         /// <summary>
-        /// Turns polygon and polyline records into Shapes. It reads the same count-then-pairs
-        /// layout for all four record kinds handled here. Every other record is passed over, and
+        /// Turns polygon and polyline records into Shapes. It reads a count followed by X/Y pairs,
+        /// with the EMF or WMF layout as the record kind needs. Every other record is passed over, and
         /// true is always returned so enumeration continues.
         /// </summary>
         private bool EnumMetaCBToPoints(EmfPlusRecordType recordType, int flags, int dataSize, IntPtr data, PlayRecordCallback callbackData)
         {
             byte[] v = null;
             v = new byte[dataSize];
-            Marshal.Copy(data, v, 0, dataSize);
+            if (data != IntPtr.Zero)
+                Marshal.Copy(data, v, 0, dataSize);
             switch (recordType)
             {
                 case EmfPlusRecordType.EmfPolygon:
@@ -641,24 +642,24 @@ namespace GARDANIA.WMFEMFTools.Extraction
                     // Each record gets its own Shape, so points from different records are never
                     // merged.
                     shape = new Shape();
-                    // The count at offset 0 decides how many 4-byte X/Y pairs follow. A count of 2
-                    // reads bytes 2 to 9.
-                    uint num1 = BitConverter.ToUInt16(v, 0);
+                    // WMF records hold a 16-bit count at offset 0 followed by 4-byte X/Y pairs. EMF
+                    // records hold a 16-byte bounds rectangle, a 32-bit count and 8-byte X/Y pairs.
+                    bool isEmf = recordType == EmfPlusRecordType.EmfPolygon || recordType == EmfPlusRecordType.EmfPolyline;
+                    uint num1 = isEmf ? BitConverter.ToUInt32(v, 16) : BitConverter.ToUInt16(v, 0);
                     int index1 = 1;
-                    int startIndex = 2;
+                    int startIndex = isEmf ? 20 : 2;
                     while (index1 <= (int)num1)
                     {
                         Point3D point3D = new Point3D();
-                        // The same unsigned reading as in the text listing applies here, so -1
-                        // becomes 65535.
-                        uint num2 = BitConverter.ToUInt16(v, startIndex);
-                        uint num3 = BitConverter.ToUInt16(v, startIndex + 2);
+                        // Coordinates are signed, so negative values keep their sign.
+                        int num2 = isEmf ? BitConverter.ToInt32(v, startIndex) : BitConverter.ToInt16(v, startIndex);
+                        int num3 = isEmf ? BitConverter.ToInt32(v, startIndex + 4) : BitConverter.ToInt16(v, startIndex + 2);
                         point3D.X = num2;
                         point3D.Y = num3;
                         // Points are added in file order, which keeps the outline order of the
                         // polygon or line.
                         shape.Points.Add(point3D);
-                        startIndex += 4;
+                        startIndex += isEmf ? 8 : 4;
                         ++index1;
                     }
                     // The shape is added even when the count is 0, giving a Shape with no points.
