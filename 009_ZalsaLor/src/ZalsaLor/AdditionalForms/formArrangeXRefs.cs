@@ -44,7 +44,7 @@ namespace ZalsaLor.AdditionalForms
             List<ObjectId> ids = Utilities.GetExternalReferencesAsObjectID(db);
 
             // Lock the document
-            doc.LockDocument();
+            using (doc.LockDocument())
 
             ProcessXRefsToTreeView(treeViewXRefs, ids);
 
@@ -295,7 +295,7 @@ namespace ZalsaLor.AdditionalForms
         private void buttonUpdate_Click(object sender, EventArgs e)
         {
             // The write below needs a document lock because it happens from a form event.
-            doc.LockDocument();
+            using (doc.LockDocument())
 
             using (Transaction trans = doc.Database.TransactionManager.StartTransaction())
             {
@@ -310,6 +310,7 @@ namespace ZalsaLor.AdditionalForms
                 }
 
                 // Move each selected Draw order
+                ObjectId previousReference = ObjectId.Null;
                 for (int i = 0; i < listOids.Count; i++)
                 {
                     // Tree order from top to bottom becomes display order. The first entry goes to
@@ -319,18 +320,25 @@ namespace ZalsaLor.AdditionalForms
                     // entry having already been placed.
                     ObjectId currentDrawing = listOids[i];
 
-                    ObjectIdCollection moveDrawOrder = new ObjectIdCollection();
-                    moveDrawOrder.Add(currentDrawing);
-
-                    // current block referance to find its draworder table
+                    // the xref's references in model space, and model space's draworder table
                     BlockTableRecord btr = trans.GetObject(currentDrawing, OpenMode.ForRead) as BlockTableRecord;
-                    DrawOrderTable currentDrawingsDrawOrderTable = trans.GetObject(btr.DrawOrderTableId, OpenMode.ForWrite) as DrawOrderTable;
+                    ObjectId modelSpaceId = SymbolUtilityServices.GetBlockModelSpaceId(doc.Database);
+                    ObjectIdCollection moveDrawOrder = new ObjectIdCollection();
+                    foreach (ObjectId referenceId in btr.GetBlockReferenceIds(true, false))
+                        if ((trans.GetObject(referenceId, OpenMode.ForRead) as Entity).BlockId == modelSpaceId)
+                            moveDrawOrder.Add(referenceId);
+                    if (moveDrawOrder.Count == 0)
+                        continue;
+                    BlockTableRecord modelSpace = trans.GetObject(modelSpaceId, OpenMode.ForRead) as BlockTableRecord;
+                    DrawOrderTable currentDrawingsDrawOrderTable = trans.GetObject(modelSpace.DrawOrderTableId, OpenMode.ForWrite) as DrawOrderTable;
 
                     // Deal with the first element being move to top or below next drawing
-                    if (i == 0)
+                    if (previousReference.IsNull)
                         currentDrawingsDrawOrderTable.MoveToTop(moveDrawOrder);
                     else
-                        currentDrawingsDrawOrderTable.MoveBelow(moveDrawOrder, listOids[i - 1]);
+                        currentDrawingsDrawOrderTable.MoveBelow(moveDrawOrder, previousReference);
+
+                    previousReference = moveDrawOrder[0];
 
                 }
 
