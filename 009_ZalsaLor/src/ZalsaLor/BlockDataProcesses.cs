@@ -184,6 +184,7 @@ namespace ZalsaLor
                     }
                 }
             }
+            sourceDatabase.Dispose();
             return blockNames;
         }
 
@@ -371,13 +372,13 @@ namespace ZalsaLor
         /// <returns></returns>
         private String ReplaceIllegalCharacters(String InputString)
         {
-            // Only a few characters are mapped. Other characters that are invalid in XML names,
-            // such as parentheses, still make WriteStartElement throw.
+            // Only a few characters are mapped here. Other characters that are invalid in XML names,
+            // such as parentheses, are encoded when the result is returned.
             String s = InputString.Replace(" ", "_").Replace("&", "and").Replace("$", "dollar");
             // The patterns are anchored, so only a leading digit is spelled out: "3D_Door" becomes
             // "ThreeD_Door" and "A3" stays the same. After one replacement the name starts with a
             // letter, so later patterns cannot match.
-            return (Regex.Replace(Regex.Replace(Regex.Replace(Regex.Replace(Regex.Replace(Regex.Replace(Regex.Replace(Regex.Replace(Regex.Replace(Regex.Replace(s, "^0", "Zero"), "^1", "One"), "^2", "Two"), "^3", "Three"), "^4", "Four"), "^5", "Five"), "^6", "Six"), "^7", "Seven"), "^8", "Eight"), "^9", "Nine"));
+            return XmlConvert.EncodeName(Regex.Replace(Regex.Replace(Regex.Replace(Regex.Replace(Regex.Replace(Regex.Replace(Regex.Replace(Regex.Replace(Regex.Replace(Regex.Replace(s, "^0", "Zero"), "^1", "One"), "^2", "Two"), "^3", "Three"), "^4", "Four"), "^5", "Five"), "^6", "Six"), "^7", "Seven"), "^8", "Eight"), "^9", "Nine"));
         }
 
         /// <summary>
