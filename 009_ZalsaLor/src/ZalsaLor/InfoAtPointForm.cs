@@ -399,8 +399,10 @@ namespace ZalsaLor
             Autodesk.AutoCAD.DatabaseServices.Database db = doc.Database;
             Autodesk.AutoCAD.EditorInput.Editor ed = doc.Editor;
             // The lock is required because this runs from a modeless form outside a command
-            // context. The returned lock is never disposed here.
-            doc.LockDocument();
+            // context. The returned lock is released when this method ends.
+            var docLock = doc.LockDocument();
+            try
+            {
 
             //Get cur dwg's scale
             double currDwgScale = db.Cannoscale.Scale;
@@ -614,6 +616,11 @@ namespace ZalsaLor
                 }
             }
 
+            }
+            finally
+            {
+                docLock.Dispose();
+            }
         }//CreateInfo()
         #endregion
 
