@@ -93,12 +93,14 @@ namespace ZalsaLor
                 if (!blockTable.Has(blockName))
                 {
                     // An empty database with no document behind it, for ReadDwgFile to fill.
-                    Database sourceDb = new Database(false, true);
-                    sourceDb.ReadDwgFile(BlockFile, FileShare.Read, true, "");
-                    // Brings the whole source drawing in as a block definition named blockName.
-                    // When that name already exists this step is skipped, so the definition
-                    // already in the drawing is reused even if the file has changed.
-                    db.Insert(blockName, sourceDb, true);
+                    using (Database sourceDb = new Database(false, true))
+                    {
+                        sourceDb.ReadDwgFile(BlockFile, FileShare.Read, true, "");
+                        // Brings the whole source drawing in as a block definition named blockName.
+                        // When that name already exists this step is skipped, so the definition
+                        // already in the drawing is reused even if the file has changed.
+                        db.Insert(blockName, sourceDb, true);
+                    }
                 }
 
                 // Drag to acquire the insertion point
