@@ -83,8 +83,8 @@ namespace Overrule_Examples
                 // The first dash's start, middle and end points along the curve. The middle point
                 // fixes the arc's bend.
                 Point3d seg_p1 = circle.GetPointAtDist(procdist);
-                Point3d seg_p2 = circle.GetPointAtDist(procdist + dashlen / 2.0);
-                Point3d seg_p3 = circle.GetPointAtDist(procdist + dashlen);
+                Point3d seg_p2 = circle.GetPointAtDist(Math.Min(procdist + dashlen / 2.0, circle.Circumference - 0.001));
+                Point3d seg_p3 = circle.GetPointAtDist(Math.Min(procdist + dashlen, circle.Circumference - 0.001));
 
                 Point3d center = circle.Center;  // find the circle center
                 double circumference = circle.Circumference;  // also the circle circumference
