@@ -32,6 +32,7 @@ namespace Overrule_Examples
             RuntimeOverrule.AddOverrule(RXObject.GetClass(typeof(Polyline)), PolyMarkingOverrule.theOverrule, true);
             RuntimeOverrule.AddOverrule(RXObject.GetClass(typeof(Arc)), ArcMarkingOverrule.theOverrule, true);
             RuntimeOverrule.AddOverrule(RXObject.GetClass(typeof(Circle)), CirMarkingOverrule.theOverrule, true);
+            RuntimeOverrule.Overruling = true;
 
             // Without a regen, entities already on screen keep their old graphics until the next
             // redraw.
