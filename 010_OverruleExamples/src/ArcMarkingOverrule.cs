@@ -185,8 +185,8 @@ namespace Overrule_Examples
                 // These are the start, middle and end of the first dash. Three points are needed
                 // because each piece is drawn as a three-point CircularArc.
                 p1 = ac.GetPointAtDist(margin);
-                p2 = ac.GetPointAtDist(margin + (dash_length / 2));
-                p3 = ac.GetPointAtDist(margin + dash_length);
+                p2 = ac.GetPointAtDist(Math.Min(margin + (dash_length / 2), arc_length));
+                p3 = ac.GetPointAtDist(Math.Min(margin + dash_length, arc_length));
 
 
                 #region Large Distingushed Marking

@@ -141,7 +141,7 @@ namespace Overrule_Examples
                 }
 
                 Point3d DashA = LMKLine.GetPointAtDist(CurrLen);
-                Point3d DashB = LMKLine.GetPointAtDist(CurrLen + MLength);
+                Point3d DashB = LMKLine.GetPointAtDist(Math.Min(CurrLen + MLength, LMKLine.Length));
 
                 // Dashes are drawn only when the dash is longer than 0.5 and the gap longer than
                 // 0.2; anything else, apart from the both-smaller case below, draws no dashes.
