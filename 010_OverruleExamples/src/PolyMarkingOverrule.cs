@@ -39,6 +39,8 @@ namespace Overrule_Examples
             // file and taking a lock on it. Each path below closes it, so the next redraw can
             // reopen it.
             StreamWriter tracefile = new StreamWriter(Path.Combine(path1, "PolyLineTrace.txt"));
+            try
+            {
             if (TraceMode == true) { tracefile.WriteLine("------------ POLYMARKING OVERRULE : WORLDDRAW ENTERED ------------"); }
             // TRACE
 
@@ -85,8 +87,8 @@ namespace Overrule_Examples
                 int NoVerts = pl.NumberOfVertices;
 
                 // Segments are indexed 0..NumberOfVertices-2, which is why the loop below uses <=.
-                // A closed polyline's closing segment (index NoVerts-1) is therefore not visited.
-                int NoSegs = NoVerts - 2;
+                // A closed polyline's closing segment (index NoVerts-1) is also visited.
+                int NoSegs = pl.Closed ? NoVerts - 1 : NoVerts - 2;
 
                 // TRACE
                 if (TraceMode == true) { tracefile.WriteLine("\tprocdist = " + procdist.ToString()); }
@@ -177,6 +179,11 @@ namespace Overrule_Examples
                 tracefile.Close();
 
                 return true;
+            }
+            }
+            finally
+            {
+                tracefile.Close();
             }
         }
     }
