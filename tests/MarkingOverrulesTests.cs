@@ -25,9 +25,11 @@ namespace GARDANIA.Tests
             using (StandIn acad = new StandIn("Markings.dwg"))
             {
                 acad.Run("ORON");
-                // Line, arc, polyline by their own linetype, the circle by its layer's.
-                foreach (string handle in new[] { "10", "11", "12", "13" })
+                // Line, arc, polyline by their own linetype, the circle by its layer's; curves shorter than a dash too.
+                foreach (string handle in new[] { "10", "11", "12", "13", "15", "16", "17" })
                     Assert.True(Drawn(acad.Output, handle).Count >= 5, handle);
+                // A closed polyline's closing edge, from 20,220 back to 0,200, is marked as well.
+                Assert.Contains(Drawn(acad.Output, "18"), p => p.Points.All(q => Math.Abs(q[1] - q[0] - 200) < 0.6));
                 Assert.DoesNotContain(Drawn(acad.Output, "10"), p => p.Points[0][1] == 0 && p.Points[1][1] == 0);
                 var plain = Drawn(acad.Output, "14").Single();
                 Assert.Equal(new[] { 0.0, -20, 0, 30, -20, 0 }, plain.Points.SelectMany(p => p));

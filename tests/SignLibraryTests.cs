@@ -95,6 +95,9 @@ namespace GARDANIA.Tests
             Assert.Equal(100, all.MaxPoint.Y, 3);
             // The space keeps its width (25 of the 50 design units) between T and 1.
             Assert.True(((Entity)outlines[4]).GeometricExtents.MinPoint.X - ((Entity)outlines[3]).GeometricExtents.MaxPoint.X > 50);
+            // G is spaced from the letter after it as C and E are, before A too.
+            Spacings spacings = new Spacings(CharacterSeries.D, 100, SpacingMode.Medium);
+            Assert.Equal(spacings.GetUpperSpacing("C", "A"), spacings.GetUpperSpacing("G", "A"));
 
             Word hatched = new Word();
             hatched.CreateWord("EXIT 12", CharacterSeries.D, SpacingMode.Medium, 100);

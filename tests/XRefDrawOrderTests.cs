@@ -27,6 +27,12 @@ namespace GARDANIA.Tests
 
         private static string[] Texts(TreeNodeCollection nodes) => nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
 
+        private static void DoubleClickFirst(Form form, TreeView tree) => StandIn.On(form, () =>
+        {
+            tree.SelectedNode = tree.Nodes[0];
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { EventArgs.Empty });
+        });
+
         [Fact]
         public void XrdoReordersEntitiesAndXrefsAndUpdateSavesTheDrawOrder()
         {
@@ -99,11 +105,17 @@ namespace GARDANIA.Tests
                 TreeView tree = StandIn.Controls<TreeView>(form).Single();
                 Assert.Equal(new[] { "B = 2013", "A = 2018" }, StandIn.On(form, () => Texts(tree.Nodes)));
 
-                StandIn.On(form, () =>
-                {
-                    tree.SelectedNode = tree.Nodes[0];
-                    typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { EventArgs.Empty });
-                });
+                DoubleClickFirst(form, tree);
+                Assert.Equal(Path.Combine(acad.Folder, "B.dwg"), Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Name);
+            }
+            // An xref named other than its file, attached by the file's bare name.
+            using (StandIn acad = OpenHost("Renamed.dwg"))
+            {
+                acad.Run("XRV");
+                Form form = acad.WaitForForm<Form>();
+                TreeView tree = StandIn.Controls<TreeView>(form).Single();
+                Assert.Equal(new[] { "Site = 2013" }, StandIn.On(form, () => Texts(tree.Nodes)));
+                DoubleClickFirst(form, tree);
                 Assert.Equal(Path.Combine(acad.Folder, "B.dwg"), Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Name);
             }
         }
