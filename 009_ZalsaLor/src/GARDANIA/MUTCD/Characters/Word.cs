@@ -122,8 +122,8 @@ namespace GARDANIA.MUTCD.Characters
                     // every other series all pairs use the upper-case table.
                     if (Series == CharacterSeries.EMod && NewCharacter == NewCharLower)
                     {
-                        int num;
-                        if (int.TryParse(NewCharacter, out num))
+                        int digit;
+                        if (int.TryParse(NewCharacter, out digit))
                         {
                             CharacterSpacing = spacingParams.GetUpperSpacing(CurrentCharacter, NewCharacter);
                         }
@@ -157,8 +157,8 @@ namespace GARDANIA.MUTCD.Characters
             {
                 WordWidth = WordWidth + charac.Width + charac.Spacing;
             }
-            Character initiliz9r = new Character();
-            WordHeight = initiliz9r.BuildCharacter("I", CharacterHeight, 0f, characterSeries).Height;
+            Character sampleCharacter = new Character();
+            WordHeight = sampleCharacter.BuildCharacter("I", CharacterHeight, 0f, characterSeries).Height;
             // Justification points are kept in word-local space with Y growing downward: top is 0
             // and bottom is WordHeight, so "B" points have the larger Y.
             JustificationPoints.Add(Justification.TL, new PointF(0f, 0f));
@@ -182,12 +182,12 @@ namespace GARDANIA.MUTCD.Characters
             LetterCount = Word.Length;
             characterSeries = Series;
             char[] characterArray = Word.ToCharArray();
-            float num = 0f;
+            float charactersWidth = 0f;
             for (int i = 0; i < characterArray.Count(); i++)
             {
                 Character newChar = new Character();
                 this.Characters.Add(newChar.BuildCharacter(characterArray[i].ToString(), CharacterHeight, 0f, characterSeries));
-                num += this.Characters[i].Width;
+                charactersWidth += this.Characters[i].Width;
             }
 
             WordWidth = wordWidth;
@@ -196,17 +196,17 @@ namespace GARDANIA.MUTCD.Characters
             // the divisor is zero, and float division then gives infinity or NaN, not an
             // exception. If the letters are wider than wordWidth the gap is negative and the
             // letters overlap.
-            float num2 = (WordWidth - num) / (float)(LetterCount - 1);
+            float additionalSpacing = (WordWidth - charactersWidth) / (float)(LetterCount - 1);
             foreach (var c in this.Characters)
             {
                 // The first character also gets the gap, but placement never reads the first
                 // character's spacing, so the layout still spans exactly wordWidth. The recorded
                 // WordWidth is the given value, not a sum of widths and spacings.
-                c.Spacing = num2;
+                c.Spacing = additionalSpacing;
             }
 
-            Character initiliz9r = new Character();
-            WordHeight = initiliz9r.BuildCharacter("I", CharacterHeight, 0f, characterSeries).Height;
+            Character sampleCharacter = new Character();
+            WordHeight = sampleCharacter.BuildCharacter("I", CharacterHeight, 0f, characterSeries).Height;
             JustificationPoints.Add(Justification.TL, new PointF(0f, 0f));
             JustificationPoints.Add(Justification.TC, new PointF(WordWidth / 2f, 0f));
             JustificationPoints.Add(Justification.TR, new PointF(WordWidth, 0f));

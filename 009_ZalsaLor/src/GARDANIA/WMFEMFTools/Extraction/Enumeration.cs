@@ -333,14 +333,14 @@ namespace GARDANIA.WMFEMFTools.Extraction
         /// </summary>
         private bool EnumMetaCBToText(EmfPlusRecordType recordType, int flags, int dataSize, IntPtr data, PlayRecordCallback callbackData)
         {
-            byte[] v = null;
+            byte[] dataArray = null;
             // A zero dataSize gives an empty array. The polygon and polyline branches then throw
             // from BitConverter, because they need at least 2 bytes.
-            v = new byte[dataSize];
+            dataArray = new byte[dataSize];
             // Copies the record payload out of unmanaged memory so BitConverter can read it by
             // byte offset.
             if (data != IntPtr.Zero)
-                Marshal.Copy(data, v, 0, dataSize);
+                Marshal.Copy(data, dataArray, 0, dataSize);
             switch (recordType)
             {
                 case EmfPlusRecordType.EmfHeader:
@@ -600,16 +600,16 @@ namespace GARDANIA.WMFEMFTools.Extraction
                     // Payload layout read here: a 16-bit point count at offset 0, then for each
                     // point a 16-bit X and a 16-bit Y. For example, a count of 3 covers bytes 2 to
                     // 13, so dataSize must be at least 14 or BitConverter throws.
-                    uint num1 = BitConverter.ToUInt16(v, 0);
+                    uint numberOfPoints = BitConverter.ToUInt16(dataArray, 0);
                     int index1 = 1;
                     int startIndex = 2;
                     // A count of 0 skips the loop, leaving only the header line.
-                    while (index1 <= (int)num1)
+                    while (index1 <= (int)numberOfPoints)
                     {
                         // Coordinates are signed, so negative values keep their sign.
-                        int num2 = BitConverter.ToInt16(v, startIndex);
-                        int num3 = BitConverter.ToInt16(v, startIndex + 2);
-                        String_Builder.AppendFormat("    {0}, {1}{2}", num2, num3, Environment.NewLine);
+                        int xCoordinate = BitConverter.ToInt16(dataArray, startIndex);
+                        int yCoordinate = BitConverter.ToInt16(dataArray, startIndex + 2);
+                        String_Builder.AppendFormat("    {0}, {1}{2}", xCoordinate, yCoordinate, Environment.NewLine);
                         // Each point takes 4 bytes, 2 for X and 2 for Y.
                         startIndex += 4;
                         ++index1;
@@ -629,10 +629,10 @@ namespace GARDANIA.WMFEMFTools.Extraction
         /// </summary>
         private bool EnumMetaCBToPoints(EmfPlusRecordType recordType, int flags, int dataSize, IntPtr data, PlayRecordCallback callbackData)
         {
-            byte[] v = null;
-            v = new byte[dataSize];
+            byte[] dataArray = null;
+            dataArray = new byte[dataSize];
             if (data != IntPtr.Zero)
-                Marshal.Copy(data, v, 0, dataSize);
+                Marshal.Copy(data, dataArray, 0, dataSize);
             switch (recordType)
             {
                 case EmfPlusRecordType.EmfPolygon:
@@ -645,17 +645,17 @@ namespace GARDANIA.WMFEMFTools.Extraction
                     // WMF records hold a 16-bit count at offset 0 followed by 4-byte X/Y pairs. EMF
                     // records hold a 16-byte bounds rectangle, a 32-bit count and 8-byte X/Y pairs.
                     bool isEmf = recordType == EmfPlusRecordType.EmfPolygon || recordType == EmfPlusRecordType.EmfPolyline;
-                    uint num1 = isEmf ? BitConverter.ToUInt32(v, 16) : BitConverter.ToUInt16(v, 0);
+                    uint numberOfPoints = isEmf ? BitConverter.ToUInt32(dataArray, 16) : BitConverter.ToUInt16(dataArray, 0);
                     int index1 = 1;
                     int startIndex = isEmf ? 20 : 2;
-                    while (index1 <= (int)num1)
+                    while (index1 <= (int)numberOfPoints)
                     {
                         Point3D point3D = new Point3D();
                         // Coordinates are signed, so negative values keep their sign.
-                        int num2 = isEmf ? BitConverter.ToInt32(v, startIndex) : BitConverter.ToInt16(v, startIndex);
-                        int num3 = isEmf ? BitConverter.ToInt32(v, startIndex + 4) : BitConverter.ToInt16(v, startIndex + 2);
-                        point3D.X = num2;
-                        point3D.Y = num3;
+                        int xCoordinate = isEmf ? BitConverter.ToInt32(dataArray, startIndex) : BitConverter.ToInt16(dataArray, startIndex);
+                        int yCoordinate = isEmf ? BitConverter.ToInt32(dataArray, startIndex + 4) : BitConverter.ToInt16(dataArray, startIndex + 2);
+                        point3D.X = xCoordinate;
+                        point3D.Y = yCoordinate;
                         // Points are added in file order, which keeps the outline order of the
                         // polygon or line.
                         shape.Points.Add(point3D);
