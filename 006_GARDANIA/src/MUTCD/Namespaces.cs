@@ -1,4 +1,4 @@
-// Namespaces named in usings (Characters/Word.cs, Characters/CharacterDefinitions.17.cs) from which nothing is used.
+// Namespaces named in usings (Characters/Word.cs, Characters/CharacterDefinitions.VWX.cs) from which nothing is used.
 namespace GARDANIA.MUTCD.ACAD
 {
 }
