@@ -36,11 +36,9 @@ namespace Overrule_Examples
             // TRACE
             String path1 = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location.ToString());
             // The writer is opened on every redraw whatever TraceMode is set to, truncating the
-            // file and taking a lock on it. Each path below closes it, so the next redraw can
-            // reopen it.
-            StreamWriter tracefile = new StreamWriter(Path.Combine(path1, "PolyLineTrace.txt"));
-            try
-            {
+            // file and taking a lock on it. Each path below closes it, and the using releases it
+            // when an exception leaves early, so the next redraw can reopen it.
+            using StreamWriter tracefile = new StreamWriter(Path.Combine(path1, "PolyLineTrace.txt"));
             if (TraceMode == true) { tracefile.WriteLine("------------ POLYMARKING OVERRULE : WORLDDRAW ENTERED ------------"); }
             // TRACE
 
@@ -179,11 +177,6 @@ namespace Overrule_Examples
                 tracefile.Close();
 
                 return true;
-            }
-            }
-            finally
-            {
-                tracefile.Close();
             }
         }
     }
