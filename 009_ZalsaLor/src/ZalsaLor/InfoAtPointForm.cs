@@ -400,9 +400,7 @@ namespace ZalsaLor
             Autodesk.AutoCAD.EditorInput.Editor ed = doc.Editor;
             // The lock is required because this runs from a modeless form outside a command
             // context. The returned lock is released when this method ends.
-            var docLock = doc.LockDocument();
-            try
-            {
+            using Autodesk.AutoCAD.ApplicationServices.DocumentLock docLock = doc.LockDocument();
 
             //Get cur dwg's scale
             double currDwgScale = db.Cannoscale.Scale;
@@ -616,11 +614,6 @@ namespace ZalsaLor
                 }
             }
 
-            }
-            finally
-            {
-                docLock.Dispose();
-            }
         }//CreateInfo()
         #endregion
 

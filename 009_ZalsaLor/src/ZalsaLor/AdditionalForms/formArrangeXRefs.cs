@@ -45,8 +45,7 @@ namespace ZalsaLor.AdditionalForms
 
             // Lock the document
             using (doc.LockDocument())
-
-            ProcessXRefsToTreeView(treeViewXRefs, ids);
+                ProcessXRefsToTreeView(treeViewXRefs, ids);
 
         }
 
@@ -296,7 +295,6 @@ namespace ZalsaLor.AdditionalForms
         {
             // The write below needs a document lock because it happens from a form event.
             using (doc.LockDocument())
-
             using (Transaction trans = doc.Database.TransactionManager.StartTransaction())
             {
                 // Get the objectIDs from the tree nodes
