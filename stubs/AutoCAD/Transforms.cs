@@ -37,8 +37,8 @@ namespace Autodesk.AutoCAD.Geometry
         /// <summary>A rotation by <paramref name="angle"/> radians about an axis through a point, counter-clockwise looking down the axis.</summary>
         public static Matrix3d Rotation(double angle, Vector3d axis, Point3d center)
         {
-            double len = Math.Sqrt(axis.X * axis.X + axis.Y * axis.Y + axis.Z * axis.Z);
-            double x = axis.X / len, y = axis.Y / len, z = axis.Z / len, c = Math.Cos(angle), s = Math.Sin(angle), t = 1 - c;
+            Vector3d unit = axis.Normal();
+            double x = unit.X, y = unit.Y, z = unit.Z, c = Math.Cos(angle), s = Math.Sin(angle), t = 1 - c;
             double[] r =
             {
                 t * x * x + c, t * x * y - s * z, t * x * z + s * y, 0,
