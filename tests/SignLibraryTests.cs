@@ -98,6 +98,11 @@ namespace GARDANIA.Tests
             // G is spaced from the letter after it as C and E are, before A too.
             Spacings spacings = new Spacings(CharacterSeries.D, 100, SpacingMode.Medium);
             Assert.Equal(spacings.GetUpperSpacing("C", "A"), spacings.GetUpperSpacing("G", "A"));
+            // A six is a nine turned half a turn, in series F too: as wide and as tall, round its counter.
+            Word digits = new Word();
+            digits.CreateWord("69", CharacterSeries.F, SpacingMode.Medium, 100);
+            Assert.Equal(digits.Characters[1].Width, digits.Characters[0].Width, 2);
+            Assert.Equal(digits.Characters[1].Height, digits.Characters[0].Height, 2);
 
             Word hatched = new Word();
             hatched.CreateWord("EXIT 12", CharacterSeries.D, SpacingMode.Medium, 100);
