@@ -54,6 +54,17 @@ namespace GARDANIA.Tests
                 Assert.Equal(new[] { "ModelSpace", "A", "B" }, StandIn.On(form, () => Texts(tree.Nodes)));
                 Assert.Equal("DText : Lyr (0), Text (Note)", StandIn.On(form, () => ms.Nodes[0].Text));
 
+                // With an xref ticked, ticking an entity is refused with a message; a file dragged onto the tree is refused.
+                IAsyncResult ticking = form.BeginInvoke((Action)(() => ms.Nodes[0].Checked = true));
+                Form message = null;
+                acad.WaitFor(() => (message = StandIn.OpenForms().FirstOrDefault(f => f != form && f.Visible)) != null);
+                StandIn.On(message, () => message.Close());
+                form.EndInvoke(ticking);
+                Assert.False(StandIn.On(form, () => ms.Nodes[0].Checked));
+                DragEventArgs file = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { acad.Drawing }), 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
+                StandIn.On(form, () => typeof(Control).GetMethod("OnDragEnter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { file }));
+                Assert.Equal(DragDropEffects.None, file.Effect);
+
                 StandIn.Click(form, "Update");
                 acad.WaitFor(() => acad.Output.Contains("Regenall"));
 

@@ -369,8 +369,8 @@ namespace XRefDrawOrder
 
         private void XRefList_DragEnter(object sender, DragEventArgs e)
         {
-
-            e.Effect = DragDropEffects.Move;
+            // Only the tree's own nodes move: a file or other outside data is refused, so no drop follows.
+            e.Effect = e.Data.GetDataPresent(typeof(TreeNode)) ? DragDropEffects.Move : DragDropEffects.None;
         }
 
         private void XRefList_DragDrop(object sender, DragEventArgs e)
@@ -473,6 +473,7 @@ namespace XRefDrawOrder
                         MessagePresented = true;
                     }
 
+                    e.Cancel = true;
                     return;
                 }
             }
@@ -486,6 +487,7 @@ namespace XRefDrawOrder
                         MessagePresented = true;
                     }
 
+                    e.Cancel = true;
                     return;
                 }
             }

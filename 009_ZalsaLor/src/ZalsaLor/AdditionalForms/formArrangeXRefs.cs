@@ -200,9 +200,9 @@ namespace ZalsaLor.AdditionalForms
 
         private void treeViewXRefs_DragEnter(object sender, DragEventArgs e)
         {
-            // Any drag entering the tree is offered as a move, which is the only effect DoDragDrop
-            // permits; without this DragDrop would not fire.
-            e.Effect = DragDropEffects.Move;
+            // A node of the tree is offered as a move, which is the only effect DoDragDrop permits;
+            // without this DragDrop would not fire. A file or other outside data is refused.
+            e.Effect = e.Data.GetDataPresent(typeof(TreeNode)) ? DragDropEffects.Move : DragDropEffects.None;
         }
 
         private void treeViewXRefs_DragDrop(object sender, DragEventArgs e)
