@@ -192,6 +192,7 @@ namespace GARDANIA.Tests
                 TreeNode files = StandIn.On(form, () => tree.Nodes["Files"]);
                 Assert.Equal(arg["SupportPath"].ToLower().Split(';'), StandIn.On(form, () => files.Nodes["Support File Search Paths"].Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray()));
                 Assert.Equal(arg["QNewTemplateFile"], StandIn.On(form, () => files.Nodes["Template Settings"].Nodes["Default Template File Name for QNEW"].Nodes[0].Text));
+                Assert.Equal(arg["TemplatePath"], StandIn.On(form, () => files.Nodes["Template Settings"].Nodes["Drawing Template File Location"].Nodes[0].Text));
                 Assert.Equal(arg["ToolPalettePath"], StandIn.On(form, () => files.Nodes["Tool Palettes File Locations"].Nodes[0].Text));
                 Assert.Contains("Quick right-click repeats last command", StandIn.On(form, () => tree.Nodes["User Preferences"].Nodes[0].ToolTipText));
 

@@ -43,9 +43,7 @@ namespace SellaTia
             TreeNode automaticSaveLocChild = new TreeNode() { Name = profData.AutomaticFileSaveLocation, Text = profData.AutomaticFileSaveLocation };
             TreeNode templateSettings = new TreeNode() { Name = "Template Settings", Text = "Template Settings" };
             TreeNode drawingTemplateLocation = new TreeNode() { Name = "Drawing Template File Location", Text = "Drawing Template File Location" };
-            // The drawing template location shows TempFilePath, the same value used for the
-            // temporary drawing file location below, so both branches always show the same path.
-            TreeNode drawingTemplateLocationChild = new TreeNode() { Name = profData.TempFilePath, Text = profData.TempFilePath };
+            TreeNode drawingTemplateLocationChild = new TreeNode() { Name = profData.DrawingTemplateFileLocation, Text = profData.DrawingTemplateFileLocation };
             TreeNode defaultTemplateQNEW = new TreeNode() { Name = "Default Template File Name for QNEW", Text = "Default Template File Name for QNEW" };
             TreeNode defaultTemplateQNEWChild = new TreeNode() { Name = profData.DefaultTemplateQNew, Text = profData.DefaultTemplateQNew };
             TreeNode defaultTemplateSheetCreationPSO = new TreeNode() { Name = "Default Template for Sheet Creation and Page Setup Overrides", Text = "Default Template for Sheet Creation and Page Setup Overrides" };
