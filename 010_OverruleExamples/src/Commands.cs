@@ -23,7 +23,9 @@ namespace Overrule_Examples
             string VersForNow = appServices.Version.ToString();
             
             // Removing first means running ORON twice does not register the same overrule objects
-            // a second time.
+            // a second time. Overruling is switched on first, so that on 18.0 and 18.1 the removal
+            // runs even when it was off, without the 'already inactive' message.
+            RuntimeOverrule.Overruling = true;
             OverruleEnd();
 
             // The final true puts each overrule at the top of the list for its class, ahead of
