@@ -423,8 +423,9 @@ namespace GARDANIA.ExcelTools
             System.Diagnostics.Process[] procs = System.Diagnostics.Process.GetProcessesByName("excel");
             foreach (System.Diagnostics.Process proc in procs)
             {
-                // Every process named excel is ended, including ones the user opened separately.
-                proc.Kill();
+                // Only an Excel without a window, as one left over from an earlier import, is ended:
+                // a session the user works in has its window and keeps its workbooks.
+                if (proc.MainWindowHandle == IntPtr.Zero) proc.Kill();
             }
         }
 

@@ -32,8 +32,8 @@ namespace GARDANIA.Geotechnical.BoreHoles
         public static string AppPath;
 
         /// <summary>
-        /// Kills running Excel processes before anything else, so any workbook open in Excel when
-        /// the form starts is closed without saving.
+        /// Kills Excel processes left running without a window before anything else; an Excel the
+        /// user works in is left open.
         /// </summary>
         public ExcelImportForm()
         {
