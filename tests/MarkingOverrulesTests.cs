@@ -98,7 +98,7 @@ namespace GARDANIA.Tests
         }
 
         /// <summary>
-        /// A solid spec draws full strokes centred on the curve, a dashed one broken strokes, D full bands on both
+        /// A solid spec (or one neither solid nor dashed) draws full strokes centred on the curve, a dashed one broken strokes, D full bands on both
         /// sides. L and R put the full band on one side: a line's L to its left, an arc's and a circle's L inward,
         /// a polyline's L to its right.
         /// </summary>
@@ -125,6 +125,13 @@ namespace GARDANIA.Tests
                     Assert.True(curve.Marks[3].Contains(curve.Right) && !curve.Marks[3].Contains(curve.Left), curve.Name + " R: " + curve.Marks[3]);
                     Assert.True("-0.2..-0.1 full, 0.1..0.2 full" == curve.Marks[4], curve.Name + " D: " + curve.Marks[4]);
                 }
+                // A long dash with a short gap is neither dashed nor left out: it is drawn solid.
+                Assert.Equal(new[] { "-0.05..0.05 full", "-0.05..0.05 full", "-0.05..0.05 full" }, new[]
+                {
+                    Strokes(acad.Output, "24", null, 20, 30),
+                    Strokes(acad.Output, "25", new double[] { 400, 0 }, 20, 10 * Math.PI),
+                    Strokes(acad.Output, "26", new double[] { 400, 100 }, 20, 40 * Math.PI),
+                });
                 // The arc's L band leaves its first dash, from 0 to 3 along the arc, in place.
                 Assert.Contains(Drawn(acad.Output, "17"), p => Math.Abs(p.Points[0][1]) < 1e-6 && Math.Abs(Math.Atan2(p.Points[2][1], p.Points[2][0] - 220) - 3.0 / 20) < 1e-6);
             }

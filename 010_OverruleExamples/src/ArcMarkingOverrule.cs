@@ -191,9 +191,8 @@ namespace Overrule_Examples
 
                 #region Large Distingushed Marking
                 // Dashes are drawn only when the dash is longer than 0.5 and the gap longer than
-                // 0.2. The non-short-circuit & evaluates both tests. A dash of exactly 0.5, or a
-                // long dash with a short gap, meets neither this test nor the solid-line test
-                // further down. Such a code gets only the side bands, if it has a side letter.
+                // 0.2. The non-short-circuit & evaluates both tests. Any other code is drawn by the
+                // solid-line test further down.
                 if ((la_name != "D" && dash_length > 0.5) & (space_length > 0.2))
                 {
                     // A dash is drawn only while a whole dash still fits before the arc end.
@@ -403,9 +402,10 @@ namespace Overrule_Examples
                         }
                     }
                 }
-                // A short dash and a short gap are drawn as one continuous painted line along the
-                // whole arc, centred on it and filled outward in 0.025 steps on both sides.
-                if ((!thickness_side.Contains("D") && dash_length < 0.5) & (space_length < 0.2))
+                // A code not drawn as dashes (a dash of 0.5 or less, or a gap of 0.2 or less) is drawn
+                // as one continuous painted line along the whole arc, centred on it and filled
+                // outward in 0.025 steps on both sides.
+                if (!thickness_side.Contains("D") & !((dash_length > 0.5) & (space_length > 0.2)))
                 {
                     Point3d edp0, edp1, edp2;
                     edp0 = new Point3d();

@@ -453,11 +453,10 @@ namespace Overrule_Examples
                     }
                 }
 
-                // This block covers only dashes shorter than 0.5 with gaps shorter than 0.2. Specs
-                // that meet neither pair of limits (for example dashlen 0.4 with gaplen 0.3) fall
-                // through every branch after the D/L/R full circles and draw no dashes. procdist
-                // is still 0 here, because the dash loop above did not run.
-                if ((lmtype != "D") && (dashlen < 0.5) && (gaplen < 0.2))
+                // Every spec not drawn as dashes above (a dash of 0.5 or less, or a gap of 0.2 or
+                // less) is drawn as one solid marking round the whole circle. procdist is still 0
+                // here, because the dash loop above did not run.
+                if ((lmtype != "D") && !((dashlen > 0.5) && (gaplen > 0.2)))
                 {
 
                     // Check if the last portion is a 'complete' line, rather than an arc.

@@ -144,7 +144,7 @@ namespace Overrule_Examples
                 Point3d DashB = LMKLine.GetPointAtDist(Math.Min(CurrLen + MLength, LMKLine.Length));
 
                 // Dashes are drawn only when the dash is longer than 0.5 and the gap longer than
-                // 0.2; anything else, apart from the both-smaller case below, draws no dashes.
+                // 0.2; anything else is drawn solid below.
                 if ((IndentorCenter.Contains("D") == false) && ((MLength > .5) && (Gap > .2)))
                 {
                     // The loop stops once a full dash would overrun the line; the shorter last
@@ -282,9 +282,9 @@ namespace Overrule_Examples
                     }
                 }
 
-                // Dash below 0.5 and gap below 0.2 is drawn as one solid centred stripe of the
-                // given width along the whole line.
-                if ((IndentorCenter.Contains("D") == false) && ((MLength < .5) && (Gap < .2)))
+                // A dash of 0.5 or less, or a gap of 0.2 or less, is drawn as one solid centred
+                // stripe of the given width along the whole line.
+                if ((IndentorCenter.Contains("D") == false) && !((MLength > .5) && (Gap > .2)))
                 {
                     wd.Geometry.WorldLine(LMKLine.StartPoint, LMKLine.EndPoint);
 
