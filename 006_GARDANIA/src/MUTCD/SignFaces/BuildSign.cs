@@ -643,7 +643,8 @@ namespace GARDANIA.MUTCD.SignFaces
 
             switch (InputSignDefinition.Shape)
             {
-                // Both arrow directions are built with the same GuideArrowRight class.
+                // Both arrow directions are built with the same GuideArrowRight class; the left
+                // arrow is drawn mirrored about the bitmap's centre line.
                 case "Guide Arrow Left":
                 case "Guide Arrow Right":
 
@@ -702,7 +703,14 @@ namespace GARDANIA.MUTCD.SignFaces
                     SetBitmapAndGraphics(signBounds);
 
                     gar.Scale(scaleFactor, scaleFactor);
+                    if (InputSignDefinition.Shape == "Guide Arrow Left")
+                    {
+                        curGraphics.TranslateTransform(bitmapWidth, 0);
+                        curGraphics.ScaleTransform(-1, 1);
+                    }
                     gar.DrawSign(curGraphics, GALBackgroundBrush, GALBorderBrush, GALInsideBrush);
+                    // The lettering and symbols drawn after the board are not mirrored.
+                    curGraphics.ResetTransform();
                     break;
                 case "Circular":
                     int HsWidth = Convert.ToInt32(InputSignDefinition.Diameter);
